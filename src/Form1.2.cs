@@ -987,7 +987,7 @@ namespace WindowsApplication1
 				// cleared.
 				if((txtAnswer.Text!="")&&(txtclue.Text!=""))
 				{
-					if(txtword.Text.Length>maxcols)
+					if(txtAnswer.Text.Length>maxcols)
 					{
 						MessageBox.Show("The word you entered is too long.  Either shorten the word, or increase the size of the puzzle.","Word Too Long");
 						// The input boxes are cleared in both branches, so each entry has to be

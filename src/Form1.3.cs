@@ -84,9 +84,7 @@ namespace WindowsApplication1
 				c.cwdAnsHed = cwdAnsHed;
 				c.cwdAnsHedColor = cwdAnsHedColor;
 				c.crossbord = crossbord;
-				// puzzbord is fed from crossbord, so both border settings get the same value on
-				// redraw.
-				c.puzzbord = crossbord;
+				c.puzzbord = puzzbord;
 				c.AutoSize = AutoSize;
 				picBox1.Image = (Image)c.draw();
 				chkboxanswers.Enabled = true;

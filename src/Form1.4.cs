@@ -436,12 +436,13 @@ namespace WindowsApplication1
 
 				Rectangle rc = new Rectangle(this.panel2.Left,this.panel2.Top,this.panel2.Width,this.panel2.Height);
 				// This places radpuzzle so its right edge sits on the panel's midpoint, with
-				// radanswer just after it. For example, Left 10, Width 400 and a button width of
-				// 80 give Left = 10 + 200 - 80 = 130, so the right edge is at 210. When half the
-				// panel is not wider than the button, radpuzzle keeps its old position.
+				// radanswer just after it. radpuzzle lies inside panel2, so the panel's own Left
+				// is not added: a Width of 400 and a button width of 80 give Left = 200 - 80 =
+				// 120, so the right edge is at 200. When half the panel is not wider than the
+				// button, radpuzzle keeps its old position.
 				if (panel2.Width/2 > radpuzzle.Width)
 				{
-					radpuzzle.Left = panel2.Left + (panel2.Width/2) - radpuzzle.Width;
+					radpuzzle.Left = (panel2.Width/2) - radpuzzle.Width;
 				}
 				radanswer.Left = radpuzzle.Right +2;
 			}
