@@ -9,7 +9,7 @@ namespace WindowsApplication1
 		private void lstboxWords_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			try{
-				if(lstboxWords.Items.Count>0)//if there are any items in the list            
+				if(lstboxWords.SelectedIndex>=0)//if an item is selected
 				{
 					// words is kept index for index with the list box items, so a selected index
 					// reads the matching entry.
@@ -29,7 +29,8 @@ namespace WindowsApplication1
 				}
 				else
 				{
-					// With an empty list, there is nothing to move or update.
+					// With nothing selected (an empty list, or the selected word just deleted),
+					// there is nothing to move or update.
 					butUpdate.Enabled=false;//turn
 					butDown.Enabled=false;//off
 					butUp.Enabled=false;//buttons

@@ -33,14 +33,23 @@ namespace CrosswordPublisher.Tests
 				timer.Start();
 				try { body(); }
 				catch (Exception ex) { error = ex; }
-				finally { timer.Dispose(); answers.Clear(); answered.Clear(); }
+				finally
+				{
+					timer.Dispose();
+					answers.Clear();
+					answered.Clear();
+					// Application.Exit would otherwise reach this test's windows from a later test.
+					foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+						f.Dispose();
+				}
 			});
 			Seen.Clear();
 			t.SetApartmentState(ApartmentState.STA);
 			t.Start();
 			t.Join();
 			if (error != null)
-				throw new Exception(error.ToString());
+				throw new Exception(string.Join(", ", Seen) + "\n" + error);
+			Xunit.Assert.DoesNotContain(Seen, x => x.StartsWith("Unexpected"));
 		}
 
 		/// <summary>The next modal dialog whose type name or caption is key gets act.</summary>
@@ -59,14 +68,17 @@ namespace CrosswordPublisher.Tests
 			foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
 			{
 				int i = answers.FindIndex(a => a.Key == f.GetType().Name || a.Key == f.Text);
-				if (!f.Visible || !f.Modal || answered.Contains(f) || i < 0)
+				if (!f.Visible || !f.Modal || answered.Contains(f))
 					continue;
 				answered.Add(f);
-				Seen.Add(f.GetType().Name + ":" + f.Text);
-				Action<Form> act = answers[i].Value;
-				answers.RemoveAt(i);
-				// Posted, so that a dialog the answer opens runs outside this timer tick.
-				f.BeginInvoke(act, f);
+				// A dialog the test did not expect is cancelled, and fails the test.
+				Seen.Add((i < 0 ? "Unexpected " : "") + f.GetType().Name + ":" + f.Text);
+				Action<Form> act = i < 0 ? (x => x.DialogResult = DialogResult.Cancel) : answers[i].Value;
+				if (i >= 0)
+					answers.RemoveAt(i);
+				// Posted, so that a dialog the answer opens runs outside this timer tick. Mono
+				// shows a file dialog's same form again on its next use.
+				f.BeginInvoke((Action)(() => { act(f); answered.Remove(f); }));
 				return;
 			}
 		}
@@ -83,6 +95,13 @@ namespace CrosswordPublisher.Tests
 				((ToolStripItem)c).PerformClick();
 			else
 				((Button)c).PerformClick();
+		}
+
+		/// <summary>Clicks the dialog's button with this text, as a user does (Mono's file dialogs
+		/// take the preset FileName and FilterIndex).</summary>
+		public static void Press(Form dialog, string text)
+		{
+			dialog.Controls.OfType<Button>().First(b => b.Text == text).PerformClick();
 		}
 
 		/// <summary>Raises a control's event through its protected On... method.</summary>
