@@ -497,10 +497,13 @@ namespace WindowsApplication1
 						rcheck.StartPosition=FormStartPosition.CenterScreen;
 						// Cancelling the registration dialog closes the form and exits the
 						// application. This also happens while the trial still has days left.
+						// The process ends even when the closing question is answered No, so
+						// that the check cannot be passed, and the rest of Form1_Load never runs.
 						if (rcheck.ShowDialog()==DialogResult.Cancel)
 						{
 							this.Close();
 							Application.Exit();
+							Environment.Exit(0);
 						}
 					}
 						
@@ -514,6 +517,7 @@ namespace WindowsApplication1
 						{
 							this.Close();
 							Application.Exit();
+							Environment.Exit(0);
 						}
 					}
 				}

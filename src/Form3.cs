@@ -34,6 +34,8 @@ namespace WindowsApplication1
 				progressBar1.Value = Math.Min(value, progressBar1.Maximum);
 				// The search runs on this thread, so the window is painted here.
 				Refresh();
+				label1.Update();
+				progressBar1.Update();
 			}
 		}
 	}

@@ -76,7 +76,7 @@ namespace WindowsApplication1
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmAbout";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "About Crossword Publisher";
             this.Load += new System.EventHandler(this.frmAbout_Load);
             this.ResumeLayout(false);

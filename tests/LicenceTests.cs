@@ -1,5 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using WindowsApplication1;
 using Xunit;
@@ -28,31 +30,64 @@ namespace CrosswordPublisher.Tests
 			});
 		}
 
+		static void WriteExpiredTrial(string home)
+		{
+			string start = new Form1().encryptstring(DateTime.Now.AddDays(-31).ToString() + "apple");
+			Directory.CreateDirectory(Path.GetDirectoryName(Ui.LicenceFile(home)));
+			File.WriteAllLines(Ui.LicenceFile(home), new[] { "Trial", start, start, "0000", "Trial" });
+		}
+
 		[Fact]
-		public void TrialStartedMoreThanThirtyDaysAgoIsOverAndExitCloses()
+		public void TrialStartedMoreThanThirtyDaysAgoIsOverWithNoWayToContinue()
 		{
 			Ui.Run(() =>
 			{
-				string home = Ui.NewHome();
-				Form1 form = new Form1();
-				string start = form.encryptstring(DateTime.Now.AddDays(-31).ToString() + "apple");
-				Directory.CreateDirectory(Path.GetDirectoryName(Ui.LicenceFile(home)));
-				File.WriteAllLines(Ui.LicenceFile(home), new[] { "Trial", start, start, "0000", "Trial" });
+				WriteExpiredTrial(Ui.NewHome());
 				string shown = null;
 				bool canContinue = true;
 				Ui.Answer("Registration", f =>
 				{
 					shown = Ui.Get<Label>(f, "lbldays").Text;
 					canContinue = Ui.Get<Button>(f, "butContinue").Visible;
-					Ui.Click(f, "butExit");
+					// Exit would end the test run itself (see the next test), so the test closes it.
+					f.DialogResult = DialogResult.OK;
 				});
-				Ui.Answer("Do you want to quit?", DialogResult.Yes);
-				form.checklicense();
+				new Form1().checklicense();
 
 				Assert.Contains("over", shown);
 				Assert.False(canContinue);
-				Assert.True(form.IsDisposed);
 			});
+		}
+
+		static void Xdotool(string args)
+		{
+			using (Process p = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false }))
+				Assert.True(p.WaitForExit(30000), "xdotool " + args);
+		}
+
+		[Fact]
+		public void ExitOnTheTrialDialogEndsTheProgram()
+		{
+			Ui.Run(() => WriteExpiredTrial(Ui.NewHome()));
+			using (Process program = Process.Start(new ProcessStartInfo("mono", "\"" + typeof(Form1).Assembly.Location + "\"") { UseShellExecute = false }))
+			{
+				try
+				{
+					Xdotool("search --sync --name \"Crossword Publisher Trial\"");
+					Thread.Sleep(1000);
+					// Escape is the dialog's Exit; the main window then asks whether to quit.
+					Xdotool("key Escape");
+					Xdotool("search --sync --name \"Do you want to quit\\?\"");
+					Thread.Sleep(1000);
+					Xdotool("key Return");
+					Assert.True(program.WaitForExit(20000));
+				}
+				finally
+				{
+					if (!program.HasExited)
+						program.Kill();
+				}
+			}
 		}
 
 		[Fact]
