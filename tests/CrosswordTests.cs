@@ -64,6 +64,9 @@ namespace CrosswordPublisher.Tests
 
 				Assert.Equal(0, Ui.Get<ListView>(form, "listView1").Items.Count);
 				Assert.Contains("MessageBoxForm:Word Too Long", Ui.Seen);
+				// An answer as long as the grid is wide still fits.
+				Ui.AddClues(form, "ABCDEFGHIJKLMNOPQRSTUVWXY", "The alphabet less one");
+				Assert.Equal(1, Ui.Get<ListView>(form, "listView1").Items.Count);
 			});
 		}
 
@@ -80,8 +83,12 @@ namespace CrosswordPublisher.Tests
 				Assert.True(Ui.Get<PictureBox>(form, "picBox1").Visible);
 				Assert.True(Ui.Get<Button>(form, "butUpdate2").Enabled);
 				Assert.Equal(5, c.wordlist.Length);
-				// Every word's first square carries its number after the letter.
+				// Every word's first square carries its number after the letter; the numbers rise
+				// in reading order, one for each start square.
 				Assert.All(c.wordlist, p => Assert.Matches("^[A-Z]([*+][0-9]+)+$", c.layout[p.row, p.col]));
+				int[] numbers = c.wordlist.OrderBy(p => p.row).ThenBy(p => p.col).Select(p => new { p.row, p.col }).Distinct()
+					.Select(p => int.Parse(System.Text.RegularExpressions.Regex.Match(c.layout[p.row, p.col], "[0-9]+").Value)).ToArray();
+				Assert.Equal(Enumerable.Range(1, numbers.Length), numbers);
 			});
 		}
 
@@ -95,7 +102,8 @@ namespace CrosswordPublisher.Tests
 
 				Ui.Click(form, "answerKeyToolStripMenuItem");
 				Assert.True(form.c.answerkey);
-				Assert.NotEqual(puzzle, Ui.Pixels(Ui.Picture(form)));
+				// The key writes the answers' letters into the squares.
+				Assert.True(Ui.Count(Ui.Picture(form), Ui.Dark) > Ui.Count(new System.Drawing.Bitmap(new System.IO.MemoryStream(puzzle)), Ui.Dark));
 
 				Ui.Click(form, "puzzleToolStripMenuItem");
 				Assert.False(form.c.answerkey);

@@ -88,6 +88,8 @@ namespace CrosswordPublisher.Tests
 					Ui.Click(form, "mnuSaveImage");
 					byte[] head = File.ReadAllBytes(file).Take(magic[type - 1].Length / 2).ToArray();
 					Assert.Equal(magic[type - 1], BitConverter.ToString(head).Replace("-", ""));
+					using (System.Drawing.Image saved = System.Drawing.Image.FromFile(file))
+						Assert.Equal(Ui.Picture(form).Size, saved.Size);
 				}
 			});
 		}

@@ -30,11 +30,12 @@ namespace CrosswordPublisher.Tests
 			});
 		}
 
-		static void WriteExpiredTrial(string home)
+		static string WriteExpiredTrial(string home)
 		{
 			string start = new Form1().encryptstring(DateTime.Now.AddDays(-31).ToString() + "apple");
 			Directory.CreateDirectory(Path.GetDirectoryName(Ui.LicenceFile(home)));
 			File.WriteAllLines(Ui.LicenceFile(home), new[] { "Trial", start, start, "0000", "Trial" });
+			return start;
 		}
 
 		[Fact]
@@ -42,7 +43,8 @@ namespace CrosswordPublisher.Tests
 		{
 			Ui.Run(() =>
 			{
-				WriteExpiredTrial(Ui.NewHome());
+				string home = Ui.NewHome();
+				string start = WriteExpiredTrial(home);
 				string shown = null;
 				bool canContinue = true;
 				Ui.Answer("Registration", f =>
@@ -56,6 +58,8 @@ namespace CrosswordPublisher.Tests
 
 				Assert.Contains("over", shown);
 				Assert.False(canContinue);
+				// The trial start is written back as it was, so the trial stays over.
+				Assert.Equal(start, File.ReadAllLines(Ui.LicenceFile(home))[2]);
 			});
 		}
 

@@ -63,17 +63,26 @@ namespace CrosswordPublisher.Tests
 			});
 		}
 
-		static DateTime LastPdf()
+		static FileInfo LastPdf()
 		{
-			string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
-			return Directory.Exists(dir) ? Directory.GetFiles(dir, "*.pdf").Select(File.GetLastWriteTime).DefaultIfEmpty().Max() : DateTime.MinValue;
+			DirectoryInfo dir = new DirectoryInfo(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF"));
+			return dir.Exists ? dir.GetFiles("*.pdf").OrderBy(f => f.LastWriteTime).LastOrDefault() : null;
 		}
 
-		static void WaitForPdfAfter(DateTime start)
+		/// <summary>Waits for the CUPS-PDF printer to write a PDF newer than the last one.</summary>
+		static void WaitForNewPdf(FileInfo last)
 		{
-			for (int i = 0; i < 300 && LastPdf() < start; i++)
-				Thread.Sleep(100);
-			Assert.True(LastPdf() >= start, "no PDF from the CUPS-PDF printer");
+			FileInfo pdf = null;
+			for (int i = 0; i < 300; i++, Thread.Sleep(100))
+			{
+				pdf = LastPdf();
+				if (pdf != null && (last == null || pdf.LastWriteTime > last.LastWriteTime) && pdf.Length > 0)
+					break;
+			}
+			Assert.True(pdf != null && (last == null || pdf.LastWriteTime > last.LastWriteTime), "no PDF from the CUPS-PDF printer");
+			// A page with the puzzle on it is several times larger than a blank one (about 2.5 KB).
+			Thread.Sleep(500);
+			Assert.True(new FileInfo(pdf.FullName).Length > 5000, "the printed page is blank");
 		}
 
 		[Fact]
@@ -82,16 +91,16 @@ namespace CrosswordPublisher.Tests
 			Ui.Run(() =>
 			{
 				Form1 form = Ui.StartCrossword();
-				DateTime start = DateTime.Now.AddSeconds(-1);
+				FileInfo last = LastPdf();
 				Ui.Answer("Print", f => Ui.Press(f, "OK"));
 				Ui.Click(form, "toolPrint");
-				WaitForPdfAfter(start);
+				WaitForNewPdf(last);
 
-				start = DateTime.Now.AddSeconds(-1);
+				last = LastPdf();
 				Ui.Answer("Print", f => Ui.Press(f, "OK"));
 				Ui.Click(form, "mnuprtAns");
 				Assert.True(form.c.answerkey);
-				WaitForPdfAfter(start);
+				WaitForNewPdf(last);
 
 				Ui.Answer("PrintPreviewDialog", f => f.Close());
 				Ui.Click(form, "mnuPrtPrev");

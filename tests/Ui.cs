@@ -190,6 +190,24 @@ namespace CrosswordPublisher.Tests
 			}
 		}
 
+		/// <summary>How many pixels of the image pass the test.</summary>
+		public static int Count(Image image, Func<Color, bool> test)
+		{
+			using (Bitmap b = new Bitmap(image))
+			{
+				System.Drawing.Imaging.BitmapData d = b.LockBits(new Rectangle(Point.Empty, b.Size), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+				int[] argb = new int[d.Width * d.Height];
+				System.Runtime.InteropServices.Marshal.Copy(d.Scan0, argb, 0, argb.Length);
+				b.UnlockBits(d);
+				return argb.Count(x => test(Color.FromArgb(x)));
+			}
+		}
+
+		public static bool Dark(Color c)
+		{
+			return c.R < 100 && c.G < 100 && c.B < 100;
+		}
+
 		public static string TempFile(string ext)
 		{
 			return Path.Combine(Path.GetTempPath(), "cwp-" + Guid.NewGuid().ToString("N") + ext);

@@ -48,9 +48,10 @@ namespace CrosswordPublisher.Tests
 				wordsearch w = new wordsearch(Words.Select(x => new cluecombo(x, "")).ToArray(), 15, 15, true, false);
 				w.p2 = new PageSettings();
 				w.p2.PaperSize = new PaperSize("Letter", 850, 1100);
-				byte[] puzzle = Ui.Pixels(w.draw());
+				Func<System.Drawing.Color, bool> red = c => c.R > 200 && c.G < 80 && c.B < 80;
+				Assert.Equal(0, Ui.Count(w.draw(), red));
 				w.answerkey = true;
-				Assert.NotEqual(puzzle, Ui.Pixels(w.draw()));
+				Assert.True(Ui.Count(w.draw(), red) > 0);
 			});
 		}
 
@@ -68,6 +69,7 @@ namespace CrosswordPublisher.Tests
 				list.SelectedIndex = 1;
 				Ui.Click(form, "butUp");
 				Assert.Equal("COBRA", list.Items[0]);
+				Assert.Equal("COBRA", Ui.Get<TextBox>(form, "txtword").Text);
 				Ui.Click(form, "butDown");
 				Assert.Equal("COBRA", list.Items[1]);
 				Ui.Raise(list, "OnKeyDown", new KeyEventArgs(Keys.Delete));
