@@ -1721,12 +1721,6 @@ namespace WindowsApplication1
             // printPreviewDialog1
             // 
             // 
-            // imageList1
-            // 
-            this.imageList1.ColorDepth = System.Windows.Forms.ColorDepth.Depth8Bit;
-            this.imageList1.ImageSize = new System.Drawing.Size(16, 16);
-            this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
-            // 
             // toolTip1
             // 
             // 
