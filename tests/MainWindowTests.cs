@@ -26,9 +26,8 @@ namespace CrosswordPublisher.Tests
 				Ui.Click(form, "mnuNew");
 				Assert.Contains("DialogForm:Open Word Searh or CrossWord Puzzle", Ui.Seen);
 
-				// Exit quits the program; Mono asks the main window's question twice on the way.
+				// Exit quits the program; the main window asks first.
 				Ui.Answer("SplashScreen", f => Ui.Click(f, "button1"));
-				Ui.Answer("Do you want to quit?", DialogResult.Yes);
 				Ui.Answer("Do you want to quit?", DialogResult.Yes);
 				Ui.Answer("Start New Puzzle?", DialogResult.OK);
 				Ui.Click(form, "mnuNew");

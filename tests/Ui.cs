@@ -36,6 +36,8 @@ namespace CrosswordPublisher.Tests
 				finally
 				{
 					timer.Dispose();
+					// An answer left over is a dialog that never came.
+					Seen.AddRange(answers.Select(a => "Unexpected: no " + a.Key));
 					answers.Clear();
 					answered.Clear();
 					// Application.Exit would otherwise reach this test's windows from a later test.
