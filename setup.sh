@@ -5,7 +5,7 @@
 set -e
 if [ "$(id -u)" = 0 ]; then SUDO=; else SUDO=sudo; fi
 need=
-for p in mono-devel xvfb xauth cups printer-driver-cups-pdf xdotool; do
+for p in mono-devel xvfb xauth cups printer-driver-cups-pdf xdotool xchm; do
 	dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
 done
 if [ -n "$need" ]; then

@@ -517,8 +517,13 @@ namespace WindowsApplication1
 				// print would produce.
 				if (this.picBox1.Image != null)
 				{
+					// A print leaves its own controller on printDocument1, which the preview would
+					// use to print for real, and the preview leaves its controller behind for the
+					// next print: both get a plain one.
+					this.printDocument1.PrintController = new StandardPrintController();
 					this.printPreviewDialog1.Document = this.printDocument1;
 					this.printPreviewDialog1.ShowDialog();
+					this.printDocument1.PrintController = new StandardPrintController();
 				}
 				else
 				{

@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using System.Drawing.Printing;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -101,9 +103,18 @@ namespace CrosswordPublisher.Tests
 				Assert.True(form.c.answerkey);
 				WaitForNewPdf(last);
 
-				Ui.Answer("PrintPreviewDialog", f => f.Close());
+				// The preview after a print shows the page and sends nothing to the printer; a
+				// print after the preview reaches the printer.
+				last = LastPdf();
+				int pages = 0;
+				Ui.Answer("PrintPreviewDialog", f => { PrintPreviewControl preview = ((PrintPreviewDialog)f).PrintPreviewControl; preview.Refresh(); pages = Ui.Get<PreviewPageInfo[]>(preview, "page_infos")?.Length ?? 0; f.Close(); });
 				Ui.Click(form, "mnuPrtPrev");
-				Assert.Contains("PrintPreviewDialog:", Ui.Seen);
+				Assert.Equal(1, pages);
+				Thread.Sleep(3000);
+				Assert.Equal(last.LastWriteTime, LastPdf().LastWriteTime);
+				Ui.Answer("Print", f => Ui.Press(f, "OK"));
+				Ui.Click(form, "mnuPrtPuzz");
+				WaitForNewPdf(last);
 
 				Ui.Answer("Page Setup", f => { ((RadioButton)f.Controls.Find("radio_landscape", true)[0]).Checked = true; Ui.Press(f, "OK"); });
 				Ui.Answer("Margin too small.", DialogResult.OK);
@@ -166,6 +177,28 @@ namespace CrosswordPublisher.Tests
 				Ui.Answer("frmAbout", f => { licence = Ui.Get<Label>(f, "lbllicense").Text; Ui.Click(f, "butOK"); });
 				Ui.Click(form, "aboutToolStripMenuItem");
 				Assert.Equal("Trial User", licence);
+			});
+		}
+
+		[Fact]
+		public void HelpStartsTheViewerOnTheHelpFileInTheProgramFolder()
+		{
+			Ui.Run(() =>
+			{
+				Form1 form = Ui.Start();
+				// A viewer stand-in records the folder it was started in and its arguments.
+				string dir = Ui.NewHome(), viewer = Path.Combine(dir, "viewer"), record = Path.Combine(dir, "record");
+				File.WriteAllText(viewer, "#!/bin/sh\n{ pwd; printf '%s\\n' \"$@\"; } > '" + record + ".tmp' && mv '" + record + ".tmp' '" + record + "'\n");
+				Process.Start("chmod", "+x " + viewer).WaitForExit();
+				Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+				// The README starts the program from its own folder.
+				string folder = Path.GetDirectoryName(new Uri(typeof(Form1).Assembly.CodeBase).LocalPath);
+				Environment.CurrentDirectory = folder;
+				Ui.Click(form, "helpToolStripMenuItem1");
+				for (int i = 0; i < 100 && !File.Exists(record); i++)
+					Thread.Sleep(100);
+				Assert.Equal(new[] { folder, "CROSSWORD PUBLISHER.chm" }, File.ReadAllLines(record));
+				Assert.True(File.Exists(Path.Combine(folder, "CROSSWORD PUBLISHER.chm")));
 			});
 		}
 
