@@ -83,7 +83,7 @@ namespace WindowsApplication1
                 {
                     case 0:
                         // check to make sure the word will fit in the puzzle once it is placed
-                        if (word.word.Length + word.col >= maxcols)
+                        if (word.word.Length + word.col > maxcols)
                             good = false;
                         else
                         {
@@ -110,7 +110,7 @@ namespace WindowsApplication1
 
                     case 1:
                         // check to make sure the word will fit in the puzzle once it is placed
-                        if (word.word.Length + word.row >= maxrows)
+                        if (word.word.Length + word.row > maxrows)
                             good = false;
                         else
                         {
@@ -164,18 +164,19 @@ namespace WindowsApplication1
                                     if (layout[word.row - 1, (word.col + i)] != null)
                                     {
                                         // if above the letter is not an empty square determine words above the current letter
-                                        while (((word.row - cnt)) >= 0 && layout[(word.row - cnt), (word.col + i)] != null)
+                                        while (((word.row - cnt)) >= 0 && (cnt == 0 || layout[(word.row - cnt), (word.col + i)] != null))
                                         {
                                             cnt++;
                                         }
-                                        // end is the top row of the vertical run that touches this
+                                        // end is the top row of the vertical run through this
                                         // letter. The layout does not yet hold the new word, so
-                                        // the run is built only from letters already placed.
+                                        // the new letter's square counts as filled and the run
+                                        // takes the new letter there.
                                         end = (word.row - cnt + 1);
                                         cnt = 0;
 
                                         // determine the word below the current letter if it exists
-                                        while (end + cnt < maxrows && layout[end + cnt,  (word.col + i)] != null)
+                                        while (end + cnt < maxrows && (end + cnt == word.row || layout[end + cnt,  (word.col + i)] != null))
                                         {
                                             cnt++;
                                         }
@@ -185,7 +186,7 @@ namespace WindowsApplication1
                                         // construct the word
                                         for (cnt = end; cnt <= begin; cnt++)
                                         {
-                                            srow = srow + layout[cnt,  (word.col + i)];
+                                            srow = srow + (cnt == word.row ? word.word.Substring(i, 1) : layout[cnt,  (word.col + i)]);
                                         }
                                         cnt = 0;
 
@@ -231,25 +232,26 @@ namespace WindowsApplication1
                                 srow = "";
 
                                 // determine whether words below the curren position if they exist cause two dimensional
-                                // word problems similar to the above case
+                                // word problems similar to the above case; a filled square above
+                                // means the run was already checked there
                                 if (word.row + 1 <= maxrows - 1)
                                 {
-                                    if (layout[word.row + 1, (word.col + i)] != null)
+                                    if (layout[word.row + 1, (word.col + i)] != null && (word.row == 0 || layout[word.row - 1, (word.col + i)] == null))
                                     {
-                                        while (word.row + cnt < maxrows && layout[word.row + cnt,  (word.col + i)] != null)
+                                        while (word.row + cnt < maxrows && (cnt == 0 || layout[word.row + cnt,  (word.col + i)] != null))
                                         {
                                             cnt++;
                                         }
                                         begin = (word.row + cnt - 1);
                                         cnt = 0;
-                                        while ( begin - cnt >= 0 && layout[(begin - cnt), (word.col + i)] != null)
+                                        while ( begin - cnt >= 0 && (begin - cnt == word.row || layout[(begin - cnt), (word.col + i)] != null))
                                         {
                                             cnt++;
                                         }
                                         end = (begin - cnt + 1);
                                         for (cnt = end; cnt <= begin; cnt++)
                                         {
-                                            srow = srow + layout[cnt,  (word.col + i)];
+                                            srow = srow + (cnt == word.row ? word.word.Substring(i, 1) : layout[cnt,  (word.col + i)]);
                                         }
                                         cnt = 0;
                                         wordtocheck = new wordposition( end, (word.col + i), srow, 1);
@@ -311,17 +313,18 @@ namespace WindowsApplication1
                                         {
                                             // if the square to the left of the current position is not an empty square
                                             // determine the word to the left of the current letter
-                                            while (word.col - cnt >= 0 && layout[word.row + i, (word.col - cnt)] != null)
+                                            while (word.col - cnt >= 0 && (cnt == 0 || layout[word.row + i, (word.col - cnt)] != null))
                                             {
                                                 cnt++;
                                             }
                                             // end is the leftmost column of the horizontal run
-                                            // that touches this letter of the down word.
+                                            // through this letter of the down word, whose square
+                                            // counts as filled with the new letter.
                                             end = (word.col - cnt + 1);
                                             cnt = 0;
 
                                             // determine the word to the right of the current word
-                                            while (end + cnt < maxcols && layout[(i + word.row), (end + cnt)] != null)
+                                            while (end + cnt < maxcols && (end + cnt == word.col || layout[(i + word.row), (end + cnt)] != null))
                                             {
                                                 cnt++;
                                             }
@@ -331,7 +334,7 @@ namespace WindowsApplication1
 
                                             for (cnt = end; cnt <= begin; cnt++)
                                             {
-                                                srow = srow + layout[(word.row + i), cnt];
+                                                srow = srow + (cnt == word.col ? word.word.Substring(i, 1) : layout[(word.row + i), cnt]);
                                             }
                                             cnt = 0;
 
@@ -367,26 +370,27 @@ namespace WindowsApplication1
                                     srow = "";
                                     // fits is reset before the right-hand check, so a failing
                                     // left-hand run is not masked. good stays false once set,
-                                    // though.
+                                    // though. A filled square to the left means the run was
+                                    // already checked there.
                                     fits = false;
                                     if (word.col + 1 <= maxcols -1)
                                     {
-                                        if (layout[(word.row + i), (word.col + 1)] != null)
+                                        if (layout[(word.row + i), (word.col + 1)] != null && (word.col == 0 || layout[(word.row + i), word.col - 1] == null))
                                         {
-                                            while (word.col + cnt < maxcols && layout[(word.row + i), (word.col + cnt)] != null)
+                                            while (word.col + cnt < maxcols && (cnt == 0 || layout[(word.row + i), (word.col + cnt)] != null))
                                             {
                                                 cnt++;
                                             }
                                             begin = (word.col + cnt - 1);
                                             cnt = 0;
-                                            while (begin - cnt >= 0 &&  (layout[(word.row + i),(begin - cnt)]) != null)
+                                            while (begin - cnt >= 0 &&  (begin - cnt == word.col || (layout[(word.row + i),(begin - cnt)]) != null))
                                             {
                                                 cnt++;
                                             }
                                             end = (begin - cnt + 1);
                                             for (cnt = end; cnt <= begin; cnt++)
                                             {
-                                                srow = srow + layout[(word.row + i),cnt];
+                                                srow = srow + (cnt == word.col ? word.word.Substring(i, 1) : layout[(word.row + i),cnt]);
                                             }
                                             cnt = 0;
                                             wordtocheck = new wordposition((word.row + i), end, srow, 0);
@@ -493,8 +497,9 @@ namespace WindowsApplication1
             intersects = (int[])Form1.ResizeArray(intersects, (words.Count()));
 
 
-            while (loop_count < 1000 && attempt < 100 && fits == false)
+            while (attempt < 100 && fits == false)
             {
+                layout = new string[maxrows, maxcols];
                 // ***** Allocate each word in the puzzle ***** //
                 for (c = 0; c < words.Count(); c++)
                 {
@@ -510,6 +515,10 @@ namespace WindowsApplication1
                         {
                             case 0:
                                 row = 1;
+                                // A word longer than the grid never fits down, so its draws are
+                                // used up at once.
+                                if (words[c].word.Length > maxrows)
+                                    loop_count = 1001;
                                 while (fits != true && loop_count <= 1000)
                                 {
                                     fits = true;
@@ -517,10 +526,8 @@ namespace WindowsApplication1
                                     // ***** get a random position for the word ******//
                                     rowtwo = s.Next(maxcols);
                                     k = s.Next(maxrows);
-                                    // The start row is redrawn until the word fits with one spare
-                                    // row. A word of length maxrows - 1 or more never satisfies
-                                    // this, so the draw only ends for shorter words.
-                                    while (k + words[c].word.Length > maxrows - 1)
+                                    // The start row is redrawn until the word fits.
+                                    while (k + words[c].word.Length > maxrows)
                                     {
                                         k = s.Next(maxrows);
                                     }
@@ -537,9 +544,9 @@ namespace WindowsApplication1
                                     }
 
                                     // above
-                                    if (k + 1 < maxrows)
+                                    if (k + words[c].word.Length < maxrows)
                                     {
-                                        if (layout[k + 1 ,rowtwo] != null)
+                                        if (layout[k + words[c].word.Length ,rowtwo] != null)
                                         {
                                             fits = false;
                                         }
@@ -569,7 +576,7 @@ namespace WindowsApplication1
                                         // after (to the right of this)
                                         if (rowtwo - 1 >= 0 && inter == false)
                                         {
-                                            if (layout[k , (rowtwo - 1)] != null)
+                                            if (layout[k + i, (rowtwo - 1)] != null)
                                             {
                                                 fits = false;
                                             }
@@ -577,7 +584,7 @@ namespace WindowsApplication1
                                         // before (to the left of this)
                                         if (rowtwo + 1 < maxcols && inter ==false)
                                         {
-                                            if (layout[k , (rowtwo + 1)]  != null)
+                                            if (layout[k + i, (rowtwo + 1)]  != null)
                                             {
                                                 fits = false;
                                             }
@@ -592,6 +599,8 @@ namespace WindowsApplication1
 
                             case 1:
                                 row = 0;
+                                if (words[c].word.Length > maxcols)
+                                    loop_count = 1001;
                                 while (fits != true && loop_count <= 1000)
                                 {
                                     fits = true;
@@ -599,9 +608,9 @@ namespace WindowsApplication1
                                     // steps to generate rows and columns
                                     rowtwo = s.Next(maxcols);
                                     k = s.Next(maxrows);
-                                    // Across start columns are redrawn until the word fits with
-                                    // one spare column, the same rule as the down case.
-                                    while (rowtwo + words[c].word.Length > maxcols - 1)
+                                    // Across start columns are redrawn until the word fits, the
+                                    // same rule as the down case.
+                                    while (rowtwo + words[c].word.Length > maxcols)
                                     {
                                         rowtwo = s.Next(maxcols);
                                     }
@@ -616,9 +625,9 @@ namespace WindowsApplication1
                                         }
 
                                         // above
-                                        if (rowtwo + 1 < maxcols)
+                                        if (rowtwo + words[c].word.Length < maxcols)
                                         {
-                                            if (layout[k , (rowtwo + 1)]  != null)
+                                            if (layout[k , (rowtwo + words[c].word.Length)]  != null)
                                             {
                                                 fits = false;
                                             }
@@ -646,7 +655,7 @@ namespace WindowsApplication1
                                         // after
                                             if (k - 1 >= 0 && inter == false)
                                             {
-                                                if (layout[k - 1, rowtwo] != null)
+                                                if (layout[k - 1, rowtwo + i] != null)
                                                 {
                                                     fits = false;
                                                 }
@@ -654,7 +663,7 @@ namespace WindowsApplication1
                                             // before
                                             if (k + 1 < maxrows && inter == false)
                                             {
-                                                if (layout[k + 1, rowtwo] != null)
+                                                if (layout[k + 1, rowtwo + i] != null)
                                                 {
                                                     fits = false;
                                                 }
@@ -671,10 +680,10 @@ namespace WindowsApplication1
                         }
 
 
-                        // After about 1000 failed draws, c is pushed past the end to leave the
-                        // word loop, and another whole pass is counted. The layout is not cleared
-                        // between passes.
-                        if (loop_count >= 1000)
+                        // When a word's draws are used up, c is pushed past the end to leave the
+                        // word loop, and another whole pass is counted. Each pass starts from an
+                        // empty layout.
+                        if (fits == false)
                         {
                             c = (words.Count() + 1);
                             attempt++;
@@ -758,6 +767,7 @@ namespace WindowsApplication1
              * 
              */
 
+            Form3 n = null;
             try
             {
                 int c = 0;
@@ -794,7 +804,7 @@ namespace WindowsApplication1
                     // The Form3 window only shows progress: progress goes up once per restart,
                     // against maxtries as its limit.
                     Form1 ui = new Form1();
-                    Form3 n = new Form3();
+                    n = new Form3();
                     int maxtries = 5000;
                     n.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
                     n.maxtries = maxtries; 
@@ -889,9 +899,11 @@ namespace WindowsApplication1
                         iswork = false;
 
                         // ********** Algorithm Step 2 ********** //
-                        for (c = 1; c < words.Count(); c++)
+                        // The pass ends once every word is in the grid, some of them placed as
+                        // crossing words that another placement made.
+                        for (c = 1; c < words.Count() && !start; c++)
                         {
-							// One slot is added per word. wordlist[c] is overwritten on each scan
+							// One slot is added per word. The last slot is overwritten on each scan
 							// step until goodfit accepts a position.
 							wordlist = (wordposition[])ResizeArray(wordlist, wordlist.Length + 1);
 							rewind = false; 
@@ -927,10 +939,10 @@ namespace WindowsApplication1
                                 // row, mycol and g are the scan position and direction. They are
                                 // not reset per word or per restart, so each search resumes where
                                 // the last one stopped.
-                                wordlist[c] = new wordposition(row, mycol, words[d].word, g);
+                                wordlist[wordlist.Length - 1] = new wordposition(row, mycol, words[d].word, g);
 
                                 // Will return a set of position made for the word 
-                                iwords = goodfit(wordlist[c], maxrows, maxcols, 1);
+                                iwords = goodfit(wordlist[wordlist.Length - 1], maxrows, maxcols, 1);
                                 switch (iwords[iwords.Length - 1].direction)
                                 {
                                     case -100:
@@ -941,12 +953,15 @@ namespace WindowsApplication1
                                         iswork = true;
 
                                         // if there is more that one word then it is better to skip finding words later in the work array
+                                        // Each crossing word goes in before the placed word, which
+                                        // stays last.
                                         if (iwords.Count() > 1)
                                         {
                                             for (j = 0; j < iwords.Count() - 1; j++)
                                             {
                                                 wordlist = (wordposition[])ResizeArray(wordlist, wordlist.Length + 1);
-                                                wordlist[wordlist.Length] = iwords[j];
+                                                wordlist[wordlist.Length - 1] = wordlist[wordlist.Length - 2];
+                                                wordlist[wordlist.Length - 2] = iwords[j];
 
 
                                                 for (k = 0; k < words.Count(); k++)
@@ -972,9 +987,8 @@ namespace WindowsApplication1
                                         start = true;
                                     }
 
-                                    // The word is written from the last wordlist entry. That is
-                                    // the entry just tried only when goodfit reported no extra
-                                    // words.
+                                    // The word is written from the last wordlist entry, the entry
+                                    // just tried.
                                     for (l = 0; l < words[d].word.Length; l++)
                                     {
                                         switch (wordlist[wordlist.Length - 1].direction)
@@ -1071,6 +1085,9 @@ namespace WindowsApplication1
             }
             catch (Exception ex)
             {
+                if (n != null)
+                    n.Close();
+                puzzleok = false;
                 MessageBox.Show("There was an error creating the crossoword.\n" + ex.Message, "Internal Error");
             }
 
@@ -1130,29 +1147,17 @@ namespace WindowsApplication1
                         for (i = 1; i < wordlist.Length - 1; i++)
                         {
                             // Second pass: when entries i and i+1 share a start square and entry
-                            // i-1 starts elsewhere, entries i-1 and i+1 are exchanged. It repeats
-                            // until no such exchange happens.
+                            // i is the down word, the two are exchanged, so the across word comes
+                            // first and reading order is kept. It repeats until no such exchange
+                            // happens.
                             if (wordlist[i].row != wordlist[i-1].row || wordlist[i].col != wordlist[i-1].col)
                             {
-                                if (wordlist[i].col == wordlist[i+1].col && wordlist[i].row == wordlist[i+1].row)
+                                if (wordlist[i].col == wordlist[i+1].col && wordlist[i].row == wordlist[i+1].row && wordlist[i].direction > wordlist[i+1].direction)
                                 {
-                                    if (i - 2 >= 0)
-                                    {
-                                        if (wordlist[i - 2].row != wordlist[i-1].row || wordlist[i-2].col != wordlist[i-1].col)
-                                        {
-                                            swap = true;
-                                            temp = wordlist[i-1];
-                                            wordlist[i - 1] = wordlist[i+1];
-                                            wordlist[i + 1] = temp;
-                                        }
-                                    }
-                                    else
-                                    {
-                                        swap = true;
-                                        temp = wordlist[i-1];
-                                        wordlist[i - 1] = wordlist[i+1];
-                                        wordlist[i + 1] = temp;
-                                    }
+                                    swap = true;
+                                    temp = wordlist[i];
+                                    wordlist[i] = wordlist[i+1];
+                                    wordlist[i + 1] = temp;
                                 }
                             }
                         }
@@ -1303,6 +1308,8 @@ namespace WindowsApplication1
             bool error = false;
 
             bool[] error_bool = new bool[5];
+            this.rows = maxrows;
+            this.cols = maxcols;
 
 
             // simulate a population of 5
@@ -1561,19 +1568,22 @@ namespace WindowsApplication1
 		g.FillRectangle(new SolidBrush(backcolor),location.X, location.Y, total_w,total_h);
 		if (backimage != null && backimage != "")
 		{
+			// The picture is read once and released after drawing, so its file is not kept open.
+			Bitmap backpic = new Bitmap(backimage);
 			switch(picbackstyle)
 			{
 				case "Unscaled":
-					g.DrawImageUnscaled(new Bitmap(backimage),location.X,location.Y,(int)total_w,(int)total_h);
+					g.DrawImageUnscaled(backpic,location.X,location.Y,(int)total_w,(int)total_h);
 					break;
 				case "Stretch":
-					g.DrawImage(new Bitmap(backimage), (float)location.X, (float)location.Y, (float)total_w,(float)total_h);
+					g.DrawImage(backpic, (float)location.X, (float)location.Y, (float)total_w,(float)total_h);
 					break;
 				case "Tile":
-					System.Drawing.TextureBrush br= new TextureBrush(new Bitmap(backimage));
+					System.Drawing.TextureBrush br= new TextureBrush(backpic);
 					g.FillRectangle(br,new Rectangle(location.X,location.Y,total_w,total_h));
 					break;
 			}
+			backpic.Dispose();
 		}
 		
 		if (borderon == true)
@@ -1824,6 +1834,7 @@ namespace WindowsApplication1
 			{
 			MessageBox.Show("The puzzle is too big to fit on the current paper size.  Either make the puzzle smaller or choose a larger paper size.","Puzzle will not fit on page");
 			}
+			g.Dispose();
 			return pic;
         }
 
@@ -1868,15 +1879,16 @@ namespace WindowsApplication1
             return mycount;
         }
 
+        // One generator serves every population and child, so those made back to back differ.
+        private Random populaterandom = new Random();
+
         /// <summary>
-        /// Gives every word a random start and direction, redrawing until it fits with one spare
-        /// square at the end. Overlaps are not checked here; health scores them.
+        /// Gives every word a random start and direction, redrawing until it fits. Overlaps are
+        /// not checked here; health scores them.
         /// </summary>
         public wordposition[] randompopulate(cluecombo[] words, int maxrows, int maxcols)
         {
-            // Random is seeded from the clock. Instances created close together can produce the
-            // same sequence.
-            Random rpop = new Random();
+            Random rpop = populaterandom;
             int i;
             wordposition[] temp = new wordposition[words.Length];
             bool retrieve = false;
@@ -1889,13 +1901,13 @@ namespace WindowsApplication1
                     switch (temp[i].direction)
                     {
                         case 0:
-                            if (temp[i].col + temp[i].word.Length > maxcols - 1)
+                            if (temp[i].col + temp[i].word.Length > maxcols)
                             {
                                 retrieve = false;
                             }
                             break;
                         case 1:
-                            if (temp[i].row + temp[i].word.Length > maxrows - 1)
+                            if (temp[i].row + temp[i].word.Length > maxrows)
                             {
                                 retrieve = false;
                             }
@@ -1909,8 +1921,7 @@ namespace WindowsApplication1
 
         /// <summary>
         /// Writes the words into a fresh grid. A cell is marked with a following "+" when a later
-        /// word agrees with it, and with the rest of the later word when it does not. Down words
-        /// store the suffix from each square, not a single letter.
+        /// word agrees with it, and with the rest of the later word when it does not.
         /// </summary>
         public string[,] arrayplacer(wordposition[] wordlist, int maxrows, int maxcols)
         {
@@ -1949,11 +1960,11 @@ namespace WindowsApplication1
                         {
                             if (temp[wordlist[i].row + j, wordlist[i].col] == null)
                             {
-                                temp[wordlist[i].row + j, wordlist[i].col] = wordlist[i].word.Substring(j);
+                                temp[wordlist[i].row + j, wordlist[i].col] = wordlist[i].word.Substring(j, 1);
                             }
                             else
                             {
-                                if (temp[wordlist[i].row + j, wordlist[i].col] == wordlist[i].word.Substring(j))
+                                if (temp[wordlist[i].row + j, wordlist[i].col] == wordlist[i].word.Substring(j, 1))
                                 {
                                     temp[wordlist[i].row + j, wordlist[i].col] = temp[wordlist[i].row + j, wordlist[i].col] + "+";
                                 }
@@ -2042,7 +2053,7 @@ namespace WindowsApplication1
         {
             // method to create a 'childs' puzzle allele given two parent puzzles
             int i;
-            Random myrand = new Random();
+            Random myrand = populaterandom;
             int luckyspot;
             bool rewind = false;
             wordposition[] child = new wordposition[mate1.Length];
@@ -2061,21 +2072,21 @@ namespace WindowsApplication1
                 {
                     rewind = true;
                     child[luckyspot].direction = myrand.Next(2);
-                    // Mutation bounds come from this object's cols and rows fields, not from the
-                    // grid size passed to the constructor. The redraw repeats until the word ends
-                    // before that bound.
+                    // Mutation bounds come from this object's cols and rows fields, which the
+                    // evolve constructor sets to the grid size. The redraw repeats until the word
+                    // fits within that bound.
                     child[luckyspot].col = myrand.Next(cols);
                     child[luckyspot].row = myrand.Next(rows);
                     switch (child[luckyspot].direction)
                     {
                         case 0:
-                            if (child[luckyspot].col + child[luckyspot].word.Length >= cols)
+                            if (child[luckyspot].col + child[luckyspot].word.Length > cols)
                             {
                                 rewind = false;
                             }
                             break;
                         case 1:
-                            if (child[luckyspot].row + child[luckyspot].word.Length >= rows)
+                            if (child[luckyspot].row + child[luckyspot].word.Length > rows)
                             {
                                 rewind = false;
                             }

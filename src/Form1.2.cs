@@ -698,9 +698,12 @@ namespace WindowsApplication1
 					butUpdate.Text="Show Answers";
 					chkboxanswers.Checked=false;
 				}
-				if(words.Length==0) 
+				// A changed word list leaves no puzzle, and one is built from the words; its
+				// positions are the ones a save writes.
+				if(w==null) 
 				{
 					w=new WindowsApplication1.wordsearch(words,maxrows,maxcols,diagonal,reverse);
+					directions=w.wordlist;
 				}
 				w.title = title;
 				w.talign = talign;
@@ -742,6 +745,7 @@ namespace WindowsApplication1
 					// drawing.
 					w.puzzbord=puzzbord;//puzzle border and main border hybrid
 					picBox1.Image=w.draw();
+					picBox1.Visible=true;
 					chkboxanswers.Enabled=true;
 				}
 				else

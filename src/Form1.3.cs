@@ -37,11 +37,13 @@ namespace WindowsApplication1
 					answerkey = false;
 					button11.Enabled = true;
 				}
-				if(words.Length < 1)
+				if(c == null)
 				{
-					// A new Crossword is built only when the word list is empty; otherwise the
-					// existing c is restyled, and c must already be non-null.
+					// A new Crossword is built only when there is none, as after a change to the
+					// clues, and its positions are the ones a save writes; otherwise the existing c
+					// is restyled.
 					c = new Crossword(words, maxrows, maxcols, AutoSize, 0);
+					directions = c.wordlist;
 				}
 				c.title = title;
 				c.talign = talign;
@@ -51,9 +53,7 @@ namespace WindowsApplication1
 				c.headerfont = headerfont;
 				c.tablefont = tablefont;
 				c.lowercase = lowercase;
-				// uppercase is fed from lowercase here, so the crossword gets both flags with the
-				// same value.
-				c.uppercase = lowercase;
+				c.uppercase = uppercase;
 				c.answerkey = answerkey;
 				c.wordsbelow = wordsbelow;
 				c.backcolor  = backcolor;
@@ -87,6 +87,8 @@ namespace WindowsApplication1
 				c.puzzbord = puzzbord;
 				c.AutoSize = AutoSize;
 				picBox1.Image = (Image)c.draw();
+				// A crossword built above is shown too, unless it failed.
+				picBox1.Visible = c.puzzleok;
 				chkboxanswers.Enabled = true;
 			}
 			catch(Exception error)
@@ -188,10 +190,12 @@ namespace WindowsApplication1
 
 					if( wsORc == "Word Search")
 					{
+						mybitmap.Dispose();
 						mybitmap = w.draw();
 					}
 					else if(wsORc == "Crossword")
 					{
+						mybitmap.Dispose();
 						mybitmap = c.draw();
 					}
 
@@ -218,6 +222,7 @@ namespace WindowsApplication1
 								break;
 						}
 					}
+					mybitmap.Dispose();
 				}
 				else{ MessageBox.Show("Please Create A Puzzle Before Saving The Image.  There Is No Image To Save.", "Cannot Save Image");}
 			}
@@ -598,6 +603,7 @@ namespace WindowsApplication1
 			string clue,word;
 			int rows = 0;
 			int cols = 0;
+			System.IO.StreamReader infile = null;
 			
 			try
 			{
@@ -611,7 +617,7 @@ namespace WindowsApplication1
 				
 				if(openFileDialog1.ShowDialog() == DialogResult.OK)
 				{
-					System.IO.StreamReader infile = new System.IO.StreamReader(openFileDialog1.FileName);
+					infile = new System.IO.StreamReader(openFileDialog1.FileName);
 
 					// clearitems empties words, w and c before loading, so the clue count and
 					// layout that follow rebuild the puzzle from the file alone.
@@ -841,8 +847,7 @@ namespace WindowsApplication1
 
 					comboPuzzAlign.SelectedItem = Tbalign;
 				
-					// The reader is closed only on the normal path; an exception before this line
-					// leaves the file open until collected.
+					// An exception before this line leaves the reader to the finally below.
 					infile.Close();
 					infile.Dispose();
 				}
@@ -850,6 +855,11 @@ namespace WindowsApplication1
 			catch(Exception error)
 			{
 				MessageBox.Show("There was an error opening the file.\n" + error.Message, "Internal Error");
+			}
+			finally
+			{
+				if(infile != null)
+					infile.Close();
 			}
 		}
 

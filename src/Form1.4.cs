@@ -146,11 +146,13 @@ namespace WindowsApplication1
 				if(panel1.Visible == false)
 				{
 					this.button6.Text = "Header<<";
+					this.button9.Text = "Header<<";
 					panel1.Visible = true;
 				}
 				else
 				{
 					this.button6.Text = "Header>>";
+					this.button9.Text = "Header>>";
 					panel1.Visible = false;
 				}
 			}
@@ -167,11 +169,13 @@ namespace WindowsApplication1
 				if(panel1.Visible == false)
 				{
 					this.button9.Text = "Header<<";
+					this.button6.Text = "Header<<";
 					panel1.Visible = true;
 				}
 				else
 				{
 					this.button9.Text = "Header>>";
+					this.button6.Text = "Header>>";
 					panel1.Visible = false;
 				}
 			}
@@ -235,7 +239,7 @@ namespace WindowsApplication1
 		{
 			try
 			{
-				this.colorDialog1.Color = this.BackColor;
+				this.colorDialog1.Color = this.GridBack;
 				if (this.colorDialog1.ShowDialog() == DialogResult.OK)
 				{
 					// The colour is stored on the form and shown in the swatch before it is pushed

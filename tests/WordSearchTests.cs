@@ -89,6 +89,14 @@ namespace CrosswordPublisher.Tests
 				Assert.True(form.w.keynumbers);
 				Ui.SetText(form, "textBox1", "Animals");
 				Assert.Equal("Animals", form.w.title);
+
+				// A new word drops the puzzle; Show Answers then builds one with it.
+				Ui.SetText(form, "txtword", "EAGLE");
+				Ui.Click(form, "butadd");
+				Ui.Click(form, "butUpdate");
+				Assert.Contains("EAGLE", form.w.wordlist.Select(p => p.word));
+				Assert.Same(form.w.wordlist, form.directions);
+				Assert.True(Ui.Get<PictureBox>(form, "picBox1").Visible);
 			});
 		}
 
