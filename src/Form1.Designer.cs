@@ -315,7 +315,7 @@ namespace WindowsApplication1
             // 
             this.mnuPgSetup.Name = "mnuPgSetup";
             this.mnuPgSetup.Text = "Page Set&up...";
-            this.mnuPgSetup.Click += new System.EventHandler(this.pageSetupToolStripMenuItem_Click);
+            this.mnuPgSetup.Click += new System.EventHandler(this.mnuPgSetup_Click);
             // 
             // mnuPrint
             // 
@@ -336,7 +336,7 @@ namespace WindowsApplication1
             // 
             this.mnuprtAns.Name = "mnuprtAns";
             this.mnuprtAns.Text = "Answer Key...";
-            this.mnuprtAns.Click += new System.EventHandler(this.answerKeyToolStripMenuItem_Click);
+            this.mnuprtAns.Click += new System.EventHandler(this.mnuprtAns_Click);
             // 
             // mnuPrtPrev
             // 
@@ -385,7 +385,7 @@ namespace WindowsApplication1
             // 
             this.answerKeyToolStripMenuItem.Name = "answerKeyToolStripMenuItem";
             this.answerKeyToolStripMenuItem.Text = "&Answer Key";
-            this.answerKeyToolStripMenuItem.Click += new System.EventHandler(this.answerKeyToolStripMenuItem_Click_1);
+            this.answerKeyToolStripMenuItem.Click += new System.EventHandler(this.answerKeyToolStripMenuItem_Click);
             // 
             // helpToolStripMenuItem
             // 
@@ -581,7 +581,7 @@ namespace WindowsApplication1
             this.butHeaderCross.Text = ">>";
             this.butHeaderCross.UseVisualStyleBackColor = true;
             this.butHeaderCross.TabIndex = 5;
-            this.butHeaderCross.Click += new System.EventHandler(this.button9_Click_1);
+            this.butHeaderCross.Click += new System.EventHandler(this.butHeaderCross_Click);
             // 
             // button6
             // 
@@ -591,7 +591,7 @@ namespace WindowsApplication1
             this.button6.Text = "Header>>";
             this.button6.UseVisualStyleBackColor = true;
             this.button6.TabIndex = 6;
-            this.button6.Click += new System.EventHandler(this.button6_Click_1);
+            this.button6.Click += new System.EventHandler(this.button6_Click);
             // 
             // groupBox6
             // 
@@ -649,7 +649,7 @@ namespace WindowsApplication1
             this.butAddClueCross.Text = "Add";
             this.butAddClueCross.UseVisualStyleBackColor = true;
             this.butAddClueCross.TabIndex = 4;
-            this.butAddClueCross.Click += new System.EventHandler(this.button6_Click);
+            this.butAddClueCross.Click += new System.EventHandler(this.butAddClueCross_Click);
             // 
             // colWord
             // 
@@ -677,7 +677,7 @@ namespace WindowsApplication1
             this.listView1.View = System.Windows.Forms.View.Details;
             this.listView1.TabIndex = 5;
             this.listView1.SelectedIndexChanged += new System.EventHandler(this.listView1_SelectedIndexChanged);
-            this.listView1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.listView1_KeyPress);
+            this.listView1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.listView1_KeyDown);
             // 
             // button11
             // 
@@ -698,7 +698,7 @@ namespace WindowsApplication1
             this.butUpdate2.Text = "Show Answers";
             this.butUpdate2.UseVisualStyleBackColor = true;
             this.butUpdate2.TabIndex = 7;
-            this.butUpdate2.Click += new System.EventHandler(this.button10_Click);
+            this.butUpdate2.Click += new System.EventHandler(this.butUpdate2_Click);
             // 
             // groupCopts
             // 
@@ -808,7 +808,7 @@ namespace WindowsApplication1
             this.lstboxWords.Size = new System.Drawing.Size(216, 186);
             this.lstboxWords.TabIndex = 3;
             this.lstboxWords.SelectedIndexChanged += new System.EventHandler(this.lstboxWords_SelectedIndexChanged);
-            this.lstboxWords.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lstboxWords_KeyPress);
+            this.lstboxWords.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lstboxWords_KeyDown);
             // 
             // butUp
             // 
@@ -925,7 +925,7 @@ namespace WindowsApplication1
             this.butMoreText.Text = ">>";
             this.butMoreText.UseVisualStyleBackColor = true;
             this.butMoreText.TabIndex = 5;
-            this.butMoreText.Click += new System.EventHandler(this.button9_Click);
+            this.butMoreText.Click += new System.EventHandler(this.butMoreText_Click);
             // 
             // button9
             // 
@@ -935,7 +935,7 @@ namespace WindowsApplication1
             this.button9.Text = "Header>>";
             this.button9.UseVisualStyleBackColor = true;
             this.button9.TabIndex = 6;
-            this.button9.Click += new System.EventHandler(this.button9_Click_2);
+            this.button9.Click += new System.EventHandler(this.button9_Click);
             // 
             // groupBox3
             // 
@@ -985,7 +985,7 @@ namespace WindowsApplication1
             this.chkboxlowercase.Text = "Lower case";
             this.chkboxlowercase.UseVisualStyleBackColor = true;
             this.chkboxlowercase.TabIndex = 2;
-            this.chkboxlowercase.CheckedChanged += new System.EventHandler(this.checkBox6_CheckedChanged);
+            this.chkboxlowercase.CheckedChanged += new System.EventHandler(this.chkboxlowercase_CheckedChanged);
             // 
             // chkboxuppercase
             // 
@@ -1108,7 +1108,7 @@ namespace WindowsApplication1
             0,
             0});
             this.numGridSize.TabIndex = 5;
-            this.numGridSize.ValueChanged += new System.EventHandler(this.numericUpDown2_ValueChanged);
+            this.numGridSize.ValueChanged += new System.EventHandler(this.numGridSize_ValueChanged);
             // 
             // Background
             // 
@@ -1372,7 +1372,7 @@ namespace WindowsApplication1
             this.butFontCrossAns.Text = "...";
             this.butFontCrossAns.UseVisualStyleBackColor = true;
             this.butFontCrossAns.TabIndex = 7;
-            this.butFontCrossAns.Click += new System.EventHandler(this.button10_Click_1);
+            this.butFontCrossAns.Click += new System.EventHandler(this.butFontCrossAns_Click);
             // 
             // label25
             // 
@@ -1391,7 +1391,7 @@ namespace WindowsApplication1
             this.butFontCrossNum.Text = "...";
             this.butFontCrossNum.UseVisualStyleBackColor = true;
             this.butFontCrossNum.TabIndex = 9;
-            this.butFontCrossNum.Click += new System.EventHandler(this.butFontCrossAns_Click);
+            this.butFontCrossNum.Click += new System.EventHandler(this.butFontCrossNum_Click);
             // 
             // tabAdvanced
             // 

@@ -15,7 +15,7 @@ namespace WindowsApplication1
 	public partial class Form1 : System.Windows.Forms.Form
 	{
 
-		private void button10_Click(object sender, System.EventArgs e)
+		private void butUpdate2_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -882,7 +882,7 @@ namespace WindowsApplication1
 		{
 			if(picBox1.Visible == true)
 			{
-				button12_Click(sender, e);
+				butZoomIn_Click(sender, e);
 				lblzoom.Text = (zoomlevel * 10).ToString() + "%";
 			}
 		}
@@ -892,7 +892,7 @@ namespace WindowsApplication1
 
 		}
 
-		private void pageSetupToolStripMenuItem_Click(object sender, System.EventArgs e)
+		private void mnuPgSetup_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -976,7 +976,7 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void answerKeyToolStripMenuItem_Click(object sender, System.EventArgs e)
+		private void mnuprtAns_Click(object sender, System.EventArgs e)
 		{
 
 			try

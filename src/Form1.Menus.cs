@@ -137,7 +137,7 @@ namespace WindowsApplication1
 			
 		}
 
-		private void button6_Click_1(object sender, System.EventArgs e)
+		private void button6_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -162,7 +162,7 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void button9_Click_2(object sender, System.EventArgs e)
+		private void button9_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -287,7 +287,7 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void button10_Click_1(object sender, System.EventArgs e)
+		private void butFontCrossAns_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -318,7 +318,7 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void butFontCrossAns_Click(object sender, System.EventArgs e)
+		private void butFontCrossNum_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -560,7 +560,7 @@ namespace WindowsApplication1
 							this.butUpdate_Click(sender,e);
 							break;
 						case "Crossword":
-							this.button10_Click(sender,e);
+							this.butUpdate2_Click(sender,e);
 							break;
 					}
 				}
@@ -586,7 +586,7 @@ namespace WindowsApplication1
 							this.butUpdate_Click(sender,e);
 							break;
 						case "Crossword":
-							this.button10_Click(sender,e);
+							this.butUpdate2_Click(sender,e);
 							break;
 					}
 				}
@@ -602,7 +602,7 @@ namespace WindowsApplication1
 			this.radpuzzle.Checked = true;
 		}
 
-		private void answerKeyToolStripMenuItem_Click_1(object sender, System.EventArgs e)
+		private void answerKeyToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			this.radanswer.Checked = true;
 		}

@@ -207,7 +207,7 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void checkBox6_CheckedChanged(object sender, System.EventArgs e)//lower case
+		private void chkboxlowercase_CheckedChanged(object sender, System.EventArgs e)//lower case
 		{
 			try{
 				// The two case boxes are always kept opposite. Setting the other box fires its
@@ -877,7 +877,7 @@ namespace WindowsApplication1
 			
 		}
 
-		private void button12_Click(object sender, System.EventArgs e)
+		private void butZoomIn_Click(object sender, System.EventArgs e)
 		{
 			try{
 				if(picBox1.Image != null)//ok picture exist
@@ -898,7 +898,7 @@ namespace WindowsApplication1
 			{
 				MessageBox.Show("There was an internal error.\n" + a.Message,"Internal Error");
 			}
-		}//end button12_Click
+		}//end butZoomIn_Click
 
 		private void butZoomOut_Click(object sender, System.EventArgs e)
 		{
@@ -963,7 +963,7 @@ namespace WindowsApplication1
 		
 		}
 
-		private void button9_Click_1(object sender, System.EventArgs e)
+		private void butHeaderCross_Click(object sender, System.EventArgs e)
 		{
 			try{
 				// The same button opens and closes the panel, and its arrow text shows the next
@@ -985,7 +985,7 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void button6_Click(object sender, System.EventArgs e)
+		private void butAddClueCross_Click(object sender, System.EventArgs e)
 		{
 			try{
 				// Both an answer and a clue are needed. With either empty, nothing is added or

@@ -1032,7 +1032,7 @@ namespace WindowsApplication1
 
 		
 
-		private void numericUpDown2_ValueChanged(object sender, System.EventArgs e)
+		private void numGridSize_ValueChanged(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -1077,7 +1077,7 @@ namespace WindowsApplication1
 			
 		}
 
-		private void button9_Click(object sender, System.EventArgs e)
+		private void butMoreText_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -1098,7 +1098,7 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void lstboxWords_KeyPress(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void lstboxWords_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			try
 			{
@@ -1118,7 +1118,7 @@ namespace WindowsApplication1
 			
 		}
 
-		private void listView1_KeyPress(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void listView1_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			try
 			{

@@ -23,7 +23,7 @@ namespace WindowsApplication1
 			InitializeComponent();
 		}
 
-		private void Form2_Load(object sender, System.EventArgs e)
+		private void SplashScreen_Load(object sender, System.EventArgs e)
 		{
 			// Only the exact string "Full" replaces the designer's "Trial User" text.
 			if (m_parent.m_ltype== "Full")
