@@ -15,7 +15,7 @@ namespace WindowsApplication1
 		private void InitializeComponent()
 		{
             this.components = new System.ComponentModel.Container();
-            this.fToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuNew = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuOpen = new System.Windows.Forms.ToolStripMenuItem();
             this.saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -217,7 +217,7 @@ namespace WindowsApplication1
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.fToolStripMenuItem,
+            this.fileToolStripMenuItem,
             this.editToolStripMenuItem,
             this.viewToolStripMenuItem1,
             this.helpToolStripMenuItem});
@@ -247,9 +247,9 @@ namespace WindowsApplication1
             this.toolStrip1.Text = "toolStrip1";
             this.toolStrip1.TabIndex = 1;
             // 
-            // fToolStripMenuItem
+            // fileToolStripMenuItem
             // 
-            this.fToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuNew,
             this.mnuOpen,
             this.saveToolStripMenuItem,
@@ -259,8 +259,8 @@ namespace WindowsApplication1
             this.mnuPrint,
             this.toolStripSeparator3,
             this.mnuExit});
-            this.fToolStripMenuItem.Name = "fToolStripMenuItem";
-            this.fToolStripMenuItem.Text = "&File";
+            this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
+            this.fileToolStripMenuItem.Text = "&File";
             // 
             // mnuNew
             // 

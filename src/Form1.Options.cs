@@ -948,7 +948,7 @@ namespace WindowsApplication1
 
 		}//end zooms
 
-		private void fToolStripMenuItem_Click(object sender, System.EventArgs e)
+		private void fileToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 		
 		}

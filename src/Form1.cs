@@ -153,7 +153,7 @@ namespace WindowsApplication1
 		private System.Windows.Forms.Splitter splitter1;
 		private System.Windows.Forms.Splitter splitter2;
 		private System.Windows.Forms.MenuStrip menuStrip1;
-		private System.Windows.Forms.ToolStripMenuItem fToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem mnuNew;
 		private System.Windows.Forms.ToolStripMenuItem mnuOpen;
 		private System.Windows.Forms.ToolStripMenuItem saveToolStripMenuItem;
