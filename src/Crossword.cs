@@ -168,30 +168,30 @@ namespace WindowsApplication1
                                         {
                                             cnt++;
                                         }
-                                        // end is the top row of the vertical run through this
+                                        // begin is the top row of the vertical run through this
                                         // letter. The layout does not yet hold the new word, so
                                         // the new letter's square counts as filled and the run
                                         // takes the new letter there.
-                                        end = (word.row - cnt + 1);
+                                        begin = (word.row - cnt + 1);
                                         cnt = 0;
 
                                         // determine the word below the current letter if it exists
-                                        while (end + cnt < maxrows && (end + cnt == word.row || layout[end + cnt,  (word.col + i)] != null))
+                                        while (begin + cnt < maxrows && (begin + cnt == word.row || layout[begin + cnt,  (word.col + i)] != null))
                                         {
                                             cnt++;
                                         }
-                                        begin = (end + cnt - 1);
+                                        end = (begin + cnt - 1);
                                         cnt = 0;
 
                                         // construct the word
-                                        for (cnt = end; cnt <= begin; cnt++)
+                                        for (cnt = begin; cnt <= end; cnt++)
                                         {
                                             srow = srow + (cnt == word.row ? word.word.Substring(i, 1) : layout[cnt,  (word.col + i)]);
                                         }
                                         cnt = 0;
 
                                         // use the created word as the word currently being checked
-                                        wordtocheck = new wordposition( end,  (word.col + i), srow, 1);
+                                        wordtocheck = new wordposition( begin,  (word.col + i), srow, 1);
                                         // check the word against the word list
                                         for (h = 0; h < words.Length; h++)
                                         {
@@ -242,19 +242,19 @@ namespace WindowsApplication1
                                         {
                                             cnt++;
                                         }
-                                        begin = (word.row + cnt - 1);
+                                        end = (word.row + cnt - 1);
                                         cnt = 0;
-                                        while ( begin - cnt >= 0 && (begin - cnt == word.row || layout[(begin - cnt), (word.col + i)] != null))
+                                        while ( end - cnt >= 0 && (end - cnt == word.row || layout[(end - cnt), (word.col + i)] != null))
                                         {
                                             cnt++;
                                         }
-                                        end = (begin - cnt + 1);
-                                        for (cnt = end; cnt <= begin; cnt++)
+                                        begin = (end - cnt + 1);
+                                        for (cnt = begin; cnt <= end; cnt++)
                                         {
                                             srow = srow + (cnt == word.row ? word.word.Substring(i, 1) : layout[cnt,  (word.col + i)]);
                                         }
                                         cnt = 0;
-                                        wordtocheck = new wordposition( end, (word.col + i), srow, 1);
+                                        wordtocheck = new wordposition( begin, (word.col + i), srow, 1);
                                         for (h = 0; h < words.Length; h++)
                                         {
                                             wordfound = false;
@@ -317,22 +317,22 @@ namespace WindowsApplication1
                                             {
                                                 cnt++;
                                             }
-                                            // end is the leftmost column of the horizontal run
+                                            // begin is the leftmost column of the horizontal run
                                             // through this letter of the down word, whose square
                                             // counts as filled with the new letter.
-                                            end = (word.col - cnt + 1);
+                                            begin = (word.col - cnt + 1);
                                             cnt = 0;
 
                                             // determine the word to the right of the current word
-                                            while (end + cnt < maxcols && (end + cnt == word.col || layout[(i + word.row), (end + cnt)] != null))
+                                            while (begin + cnt < maxcols && (begin + cnt == word.col || layout[(i + word.row), (begin + cnt)] != null))
                                             {
                                                 cnt++;
                                             }
-                                            begin = (end + cnt - 1);
+                                            end = (begin + cnt - 1);
                                             cnt = 0;
 
 
-                                            for (cnt = end; cnt <= begin; cnt++)
+                                            for (cnt = begin; cnt <= end; cnt++)
                                             {
                                                 srow = srow + (cnt == word.col ? word.word.Substring(i, 1) : layout[(word.row + i), cnt]);
                                             }
@@ -340,7 +340,7 @@ namespace WindowsApplication1
 
                                             // use the created word as the word_to_check and find if has already
                                             // been identified as a word, creating errors if it is not
-                                            wordtocheck = new wordposition((word.row + i), end, srow, 0);
+                                            wordtocheck = new wordposition((word.row + i), begin, srow, 0);
                                             for (h = 0; h < words.Length; h++)
                                             {
                                                 wordfound = false;
@@ -381,19 +381,19 @@ namespace WindowsApplication1
                                             {
                                                 cnt++;
                                             }
-                                            begin = (word.col + cnt - 1);
+                                            end = (word.col + cnt - 1);
                                             cnt = 0;
-                                            while (begin - cnt >= 0 &&  (begin - cnt == word.col || (layout[(word.row + i),(begin - cnt)]) != null))
+                                            while (end - cnt >= 0 &&  (end - cnt == word.col || (layout[(word.row + i),(end - cnt)]) != null))
                                             {
                                                 cnt++;
                                             }
-                                            end = (begin - cnt + 1);
-                                            for (cnt = end; cnt <= begin; cnt++)
+                                            begin = (end - cnt + 1);
+                                            for (cnt = begin; cnt <= end; cnt++)
                                             {
                                                 srow = srow + (cnt == word.col ? word.word.Substring(i, 1) : layout[(word.row + i),cnt]);
                                             }
                                             cnt = 0;
-                                            wordtocheck = new wordposition((word.row + i), end, srow, 0);
+                                            wordtocheck = new wordposition((word.row + i), begin, srow, 0);
                                             for (h = 0; h < words.Length; h++)
                                             {
                                                 wordfound = false;
@@ -480,9 +480,9 @@ namespace WindowsApplication1
         {
             //constructor uses randomness to pick locations for assigned words  
             int c = 0;
-            int row = 0;
+            int direction = 0;
             int i = 0;
-            int rowtwo = 0;
+            int col = 0;
             int h = 0;
             int k = 0;
             int g = 0;
@@ -508,13 +508,12 @@ namespace WindowsApplication1
                         loop_count = 0;
                         fits = false;
 
-                        // row here is not a grid row. It toggles the direction: the case 0 block
-                        // sets it to 1 and places a down word, and the case 1 block sets it to 0
-                        // and places an across word.
-                        switch (row)
+                        // direction toggles: the case 0 block sets it to 1 and places a down word,
+                        // and the case 1 block sets it to 0 and places an across word.
+                        switch (direction)
                         {
                             case 0:
-                                row = 1;
+                                direction = 1;
                                 // A word longer than the grid never fits down, so its draws are
                                 // used up at once.
                                 if (words[c].word.Length > maxrows)
@@ -524,7 +523,7 @@ namespace WindowsApplication1
                                     fits = true;
 
                                     // ***** get a random position for the word ******//
-                                    rowtwo = s.Next(maxcols);
+                                    col = s.Next(maxcols);
                                     k = s.Next(maxrows);
                                     // The start row is redrawn until the word fits.
                                     while (k + words[c].word.Length > maxrows)
@@ -537,7 +536,7 @@ namespace WindowsApplication1
                                     // below
                                     if ((k - 1) >= 0)
                                     {
-                                        if (layout[k - 1, rowtwo] != null)
+                                        if (layout[k - 1, col] != null)
                                         {
                                             fits = false;
                                         }
@@ -546,7 +545,7 @@ namespace WindowsApplication1
                                     // above
                                     if (k + words[c].word.Length < maxrows)
                                     {
-                                        if (layout[k + words[c].word.Length ,rowtwo] != null)
+                                        if (layout[k + words[c].word.Length ,col] != null)
                                         {
                                             fits = false;
                                         }
@@ -560,9 +559,9 @@ namespace WindowsApplication1
                                         // A filled square with the same letter counts as a
                                         // crossing. Any other letter rejects the position and
                                         // clears this word's crossing count.
-                                        if (layout[k + i , rowtwo] != null)
+                                        if (layout[k + i , col] != null)
                                         {
-                                            if (layout[k + i, rowtwo ] == words[c].word.Substring(i, 1))
+                                            if (layout[k + i, col ] == words[c].word.Substring(i, 1))
                                             {
                                                 intersects[c] = (intersects[c] + 1);
                                                 inter = true;  
@@ -574,17 +573,17 @@ namespace WindowsApplication1
                                             }
                                         }
                                         // after (to the right of this)
-                                        if (rowtwo - 1 >= 0 && inter == false)
+                                        if (col - 1 >= 0 && inter == false)
                                         {
-                                            if (layout[k + i, (rowtwo - 1)] != null)
+                                            if (layout[k + i, (col - 1)] != null)
                                             {
                                                 fits = false;
                                             }
                                         }
                                         // before (to the left of this)
-                                        if (rowtwo + 1 < maxcols && inter ==false)
+                                        if (col + 1 < maxcols && inter ==false)
                                         {
-                                            if (layout[k + i, (rowtwo + 1)]  != null)
+                                            if (layout[k + i, (col + 1)]  != null)
                                             {
                                                 fits = false;
                                             }
@@ -598,7 +597,7 @@ namespace WindowsApplication1
                                 break;
 
                             case 1:
-                                row = 0;
+                                direction = 0;
                                 if (words[c].word.Length > maxcols)
                                     loop_count = 1001;
                                 while (fits != true && loop_count <= 1000)
@@ -606,28 +605,28 @@ namespace WindowsApplication1
                                     fits = true;
 
                                     // steps to generate rows and columns
-                                    rowtwo = s.Next(maxcols);
+                                    col = s.Next(maxcols);
                                     k = s.Next(maxrows);
                                     // Across start columns are redrawn until the word fits, the
                                     // same rule as the down case.
-                                    while (rowtwo + words[c].word.Length > maxcols)
+                                    while (col + words[c].word.Length > maxcols)
                                     {
-                                        rowtwo = s.Next(maxcols);
+                                        col = s.Next(maxcols);
                                     }
 
                                         // below
-                                        if ((rowtwo - 1) >= 0)
+                                        if ((col - 1) >= 0)
                                         {
-                                            if (layout[ k , (rowtwo - 1)] != null)
+                                            if (layout[ k , (col - 1)] != null)
                                             {
                                                 fits = false;
                                             }
                                         }
 
                                         // above
-                                        if (rowtwo + words[c].word.Length < maxcols)
+                                        if (col + words[c].word.Length < maxcols)
                                         {
-                                            if (layout[k , (rowtwo + words[c].word.Length)]  != null)
+                                            if (layout[k , (col + words[c].word.Length)]  != null)
                                             {
                                                 fits = false;
                                             }
@@ -639,9 +638,9 @@ namespace WindowsApplication1
                                         for (i = 0; i < words[c].word.Length; i++)
                                         {
                                             inter = false;
-                                            if (layout[k, (rowtwo + i)]  != null)
+                                            if (layout[k, (col + i)]  != null)
                                             {
-                                                if (layout[k, (rowtwo + i)] == words[c].word.Substring(i, 1))
+                                                if (layout[k, (col + i)] == words[c].word.Substring(i, 1))
                                                 {
                                                     intersects[c] = intersects[c] + 1;
                                                     inter = true;  
@@ -655,7 +654,7 @@ namespace WindowsApplication1
                                         // after
                                             if (k - 1 >= 0 && inter == false)
                                             {
-                                                if (layout[k - 1, rowtwo + i] != null)
+                                                if (layout[k - 1, col + i] != null)
                                                 {
                                                     fits = false;
                                                 }
@@ -663,7 +662,7 @@ namespace WindowsApplication1
                                             // before
                                             if (k + 1 < maxrows && inter == false)
                                             {
-                                                if (layout[k + 1, rowtwo + i] != null)
+                                                if (layout[k + 1, col + i] != null)
                                                 {
                                                     fits = false;
                                                 }
@@ -694,20 +693,20 @@ namespace WindowsApplication1
                             for (i = 0; i < words[c].word.Length; i++)
                             {
 
-                                    switch (row)
+                                    switch (direction)
                                     {
                                         case 0:
-                                            layout[k, (rowtwo + i)] = words[c].word.Substring(i, 1);
+                                            layout[k, (col + i)] = words[c].word.Substring(i, 1);
                                             break;
                                         case 1:
-                                            layout[(k + i), rowtwo] = words[c].word.Substring(i, 1);
+                                            layout[(k + i), col] = words[c].word.Substring(i, 1);
                                             break;
                                     }
                             }
 
                             // creating the word list
                             wordlist = (wordposition[])Form1.ResizeArray(wordlist, (c + 1));
-                            wordlist[c] = new wordposition( k, rowtwo, words[c].word, row); 
+                            wordlist[c] = new wordposition( k, col, words[c].word, direction); 
                         }
                     }
                 }
@@ -742,12 +741,12 @@ namespace WindowsApplication1
         }
 
         /// <summary>
-        /// dummy sets AutoSize, so true crops the finished grid to its used extent. zztop is not
+        /// autosize sets AutoSize, so true crops the finished grid to its used extent. zztop is not
         /// read. The search restarts up to maxtries times. After that, the words are sorted by
         /// start square, numbered, centred and optionally cropped. puzzleok ends true only if every
         /// word was placed.
         /// </summary>
-        public Crossword(cluecombo[] words2, int maxrows, int maxcols, bool dummy, int zztop)
+        public Crossword(cluecombo[] words2, int maxrows, int maxcols, bool autosize, int zztop)
         {
             /*
              * title: Crossword
@@ -767,7 +766,7 @@ namespace WindowsApplication1
              * 
              */
 
-            Form3 n = null;
+            Form3 progresswindow = null;
             try
             {
                 int c = 0;
@@ -776,13 +775,13 @@ namespace WindowsApplication1
                 int j = 0;
                 int k = 0;
                 int l = 0;
-                int myrows = 0;
+                int number = 0;
                 int m = 0;
                 Random mrand = new Random();
                 layout = new string[maxrows, maxcols];
 
                 bool iswork = false;
-				bool start = false;
+				bool allplaced = false;
                 wordposition[] iwords;
                 int[] workarray = new int[0];
 
@@ -803,17 +802,16 @@ namespace WindowsApplication1
 
                     // The Form3 window only shows progress: progress goes up once per restart,
                     // against maxtries as its limit.
-                    Form1 ui = new Form1();
-                    n = new Form3();
+                    progresswindow = new Form3();
                     int maxtries = 5000;
-                    n.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-                    n.maxtries = maxtries; 
-                    n.Show();
+                    progresswindow.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+                    progresswindow.maxtries = maxtries; 
+                    progresswindow.Show();
 
-                    this.AutoSize = dummy;
-                    while (start == false && mloop < maxtries )
+                    this.AutoSize = autosize;
+                    while (allplaced == false && mloop < maxtries )
                     {
-                        n.progress += 1;
+                        progresswindow.progress += 1;
 
                         ad = 0;
 
@@ -823,14 +821,11 @@ namespace WindowsApplication1
 
                         workarray = new int[0];
                         
-                        {
-                            // Each restart begins from an empty grid and a one-entry wordlist.
-                            // workarray is the list of word indexes already placed, and it is
-                            // reset just above.
-                            var withBlock = this;
-                            withBlock.layout = new string[maxrows, maxcols];
-                            withBlock.wordlist = (wordposition[])ResizeArray(this.wordlist, 1);
-                        }
+                        // Each restart begins from an empty grid and a one-entry wordlist.
+                        // workarray is the list of word indexes already placed, and it is
+                        // reset just above.
+                        layout = new string[maxrows, maxcols];
+                        wordlist = (wordposition[])ResizeArray(wordlist, 1);
 
                         while (iswork == false)
                         {
@@ -878,7 +873,7 @@ namespace WindowsApplication1
 
                                     if (workarray.Length == words.Count())
                                     {
-                                        start = true;
+                                        allplaced = true;
                                     }
                                     for (c = 0; c < wordlist[0].word.Length; c++)
                                     {
@@ -901,7 +896,7 @@ namespace WindowsApplication1
                         // ********** Algorithm Step 2 ********** //
                         // The pass ends once every word is in the grid, some of them placed as
                         // crossing words that another placement made.
-                        for (c = 1; c < words.Count() && !start; c++)
+                        for (c = 1; c < words.Count() && !allplaced; c++)
                         {
 							// One slot is added per word. The last slot is overwritten on each scan
 							// step until goodfit accepts a position.
@@ -984,7 +979,7 @@ namespace WindowsApplication1
                                 {
                                     if (workarray.Length == words.Count())
                                     {
-                                        start = true;
+                                        allplaced = true;
                                     }
 
                                     // The word is written from the last wordlist entry, the entry
@@ -1033,15 +1028,15 @@ namespace WindowsApplication1
                         mloop += 1;
                     }
 
-                    n.Close();
+                    progresswindow.Close();
 
-                    n.Hide();
+                    progresswindow.Hide();
 
 
                     // Sorting must come before numbering, so that numbers rise in reading order.
                     sortwordlist();
                     
-                        if (start)
+                        if (allplaced)
                         {
                             puzzleok = true;
                             for (c = 0; c < wordlist.Count(); c++)
@@ -1054,21 +1049,21 @@ namespace WindowsApplication1
                                 {
                                     if (wordlist[c].row != wordlist[c - 1].row || wordlist[c].col != wordlist[c - 1].col)
                                     {
-                                        myrows += 1;
+                                        number += 1;
                                     }
                                 }
                                 else
                                 {
-                                    myrows += 1;
+                                    number += 1;
                                 }
 
                                 if (wordlist[c].direction == 0)
                                 {
-                                    layout[wordlist[c].row, wordlist[c].col] = layout[wordlist[c].row, wordlist[c].col] + ("*" + myrows.ToString());
+                                    layout[wordlist[c].row, wordlist[c].col] = layout[wordlist[c].row, wordlist[c].col] + ("*" + number.ToString());
                                 }
                                 else if (wordlist[c].direction == 1)
                                 {
-                                    layout[wordlist[c].row, wordlist[c].col] = layout[wordlist[c].row, wordlist[c].col] + ("+" + myrows.ToString());
+                                    layout[wordlist[c].row, wordlist[c].col] = layout[wordlist[c].row, wordlist[c].col] + ("+" + number.ToString());
                                 }
                             }
                         }
@@ -1085,8 +1080,8 @@ namespace WindowsApplication1
             }
             catch (Exception ex)
             {
-                if (n != null)
-                    n.Close();
+                if (progresswindow != null)
+                    progresswindow.Close();
                 puzzleok = false;
                 MessageBox.Show("There was an error creating the crossoword.\n" + ex.Message, "Internal Error");
             }
@@ -1888,7 +1883,6 @@ namespace WindowsApplication1
         /// </summary>
         public wordposition[] randompopulate(cluecombo[] words, int maxrows, int maxcols)
         {
-            Random rpop = populaterandom;
             int i;
             wordposition[] temp = new wordposition[words.Length];
             bool retrieve = false;
@@ -1897,7 +1891,7 @@ namespace WindowsApplication1
                 while (retrieve == false)
                 {
                     retrieve = true;
-                    temp[i] = new wordposition(rpop.Next(maxrows), rpop.Next(maxcols), words[i].word, rpop.Next(2));
+                    temp[i] = new wordposition(populaterandom.Next(maxrows), populaterandom.Next(maxcols), words[i].word, populaterandom.Next(2));
                     switch (temp[i].direction)
                     {
                         case 0:
@@ -2053,7 +2047,6 @@ namespace WindowsApplication1
         {
             // method to create a 'childs' puzzle allele given two parent puzzles
             int i;
-            Random myrand = populaterandom;
             int luckyspot;
             bool rewind = false;
             wordposition[] child = new wordposition[mate1.Length];
@@ -2067,16 +2060,16 @@ namespace WindowsApplication1
             }
             if (mutate == true)
             {
-                luckyspot = myrand.Next(child.Length);
+                luckyspot = populaterandom.Next(child.Length);
                 while (rewind == false)
                 {
                     rewind = true;
-                    child[luckyspot].direction = myrand.Next(2);
+                    child[luckyspot].direction = populaterandom.Next(2);
                     // Mutation bounds come from this object's cols and rows fields, which the
                     // evolve constructor sets to the grid size. The redraw repeats until the word
                     // fits within that bound.
-                    child[luckyspot].col = myrand.Next(cols);
-                    child[luckyspot].row = myrand.Next(rows);
+                    child[luckyspot].col = populaterandom.Next(cols);
+                    child[luckyspot].row = populaterandom.Next(rows);
                     switch (child[luckyspot].direction)
                     {
                         case 0:
