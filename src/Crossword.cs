@@ -1463,11 +1463,11 @@ namespace WindowsApplication1
 
 		
 		//  horizontal align
-        float cwdborder = (float)puzzbord + 1;
+        float cwdborder = puzzbord + 1;
         
 		// The border pen is drawn outset, so half its width is reserved on each side of the grid.
 		// An odd width loses one pixel to integer division.
-		int halfbord = (int)puzzbord/2;
+		int halfbord = puzzbord/2;
 		switch(talign)
 		{
 			case "Center":
@@ -1485,7 +1485,7 @@ namespace WindowsApplication1
 		
 		// The title rectangle is measured even when the title is empty. Space is reserved only
 		// when a title is drawn.
-		trect = new Rectangle(left,top,(int)(width-left-right),(int)(g.MeasureString(title,titlefont).Height));
+		trect = new Rectangle(left,top,width-left-right,(int)(g.MeasureString(title,titlefont).Height));
 		if (title != null && title != "")
 		{
 			g.DrawString(title,titlefont,new SolidBrush(titlecolor),trect,format);
@@ -1509,7 +1509,7 @@ namespace WindowsApplication1
 			break;
 		}
 		
-		hrect = new Rectangle(left,location.Y,(int)(width-left-right),(int)(g.MeasureString(header,headerfont).Height));
+		hrect = new Rectangle(left,location.Y,width-left-right,(int)(g.MeasureString(header,headerfont).Height));
 		if (header != null && header != "")
 		{
 			g.DrawString(header,headerfont,new SolidBrush(headcolor),hrect,format);
@@ -1568,7 +1568,7 @@ namespace WindowsApplication1
 			switch(picbackstyle)
 			{
 				case "Unscaled":
-					g.DrawImageUnscaled(backpic,location.X,location.Y,(int)total_w,(int)total_h);
+					g.DrawImageUnscaled(backpic,location.X,location.Y,total_w,total_h);
 					break;
 				case "Stretch":
 					g.DrawImage(backpic, (float)location.X, (float)location.Y, (float)total_w,(float)total_h);
@@ -1583,7 +1583,7 @@ namespace WindowsApplication1
 		
 		if (borderon == true)
 		{
-			pen = new Pen ( new SolidBrush(bordercolor),(float)puzzbord);
+			pen = new Pen ( new SolidBrush(bordercolor),puzzbord);
 			pen.Alignment = System.Drawing.Drawing2D.PenAlignment.Outset;
 			// The rectangle starts half a border before the grid. With the outset alignment, the
 			// stroke lands outside the squares.
@@ -1605,9 +1605,9 @@ namespace WindowsApplication1
                     {
                         if (layout[i, j] != null)
                         {
-                           	frect = new RectangleF((float)location.X, (float)location.Y, gridsize, gridsize);
+                           	frect = new RectangleF(location.X, location.Y, gridsize, gridsize);
 							g.FillRectangle(new SolidBrush(GridBack), (int)frect.X ,(int)frect.Y , (int)frect.Width, (int)frect.Height);
-							g.DrawRectangle(new System.Drawing.Pen(new SolidBrush(GridBorder),(float)crossbord), (int)frect.X ,(int)frect.Y , (int)frect.Width, (int)frect.Height);
+							g.DrawRectangle(new System.Drawing.Pen(new SolidBrush(GridBorder),crossbord), (int)frect.X ,(int)frect.Y , (int)frect.Width, (int)frect.Height);
 							format.Alignment = System.Drawing.StringAlignment.Near;
 							
 							
@@ -1648,7 +1648,7 @@ namespace WindowsApplication1
 						}
 						
 						
-                        location.X = (location.X + (int)(gridsize));
+                        location.X = (location.X + gridsize);
                     }
                     location.Y = (location.Y + gridsize);
                     // X is reset to the grid's left edge after each row, with the same alignment
@@ -1705,13 +1705,13 @@ namespace WindowsApplication1
 				if (wordsbelow == true && wordlist.Length > 0)
 				{
 					
-					frect = (RectangleF)new Rectangle(left + keyindent ,location.Y,(int)(width / 2 - left - keyindent),(int)g.MeasureString("Across",tablefont).Height);
+					frect = new Rectangle(left + keyindent ,location.Y,width / 2 - left - keyindent,(int)g.MeasureString("Across",tablefont).Height);
 					g.DrawString("Across",cwdAnsHed,new SolidBrush(cwdAnsHedColor),frect,format);
 					location.Y = location.Y + ((int)g.MeasureString((wordlist[0].word),tablefont).Height);
 					
 					for (i = 0; i < wordlist.Length; i++)
 					{
-						frect= (RectangleF)new Rectangle(left + keyindent, location.Y, (int)(width/2 - keyindent - left), (int)g.MeasureString(wordlist[i].word,tablefont).Height);
+						frect= new Rectangle(left + keyindent, location.Y, width/2 - keyindent - left, (int)g.MeasureString(wordlist[i].word,tablefont).Height);
                         
                         if (wordlist[i].direction == 0)
 						{
@@ -1764,14 +1764,14 @@ namespace WindowsApplication1
 						
 				// The Down column starts at the page midpoint plus the indent. Its width is
 				// mirrored from the Across column.
-				frect = (RectangleF)new Rectangle((int)(width / 2 + keyindent) ,location.Y,(int)(width / 2 - keyindent - left),(int)g.MeasureString("Down",tablefont).Height);
+				frect = new Rectangle(width / 2 + keyindent ,location.Y,width / 2 - keyindent - left,(int)g.MeasureString("Down",tablefont).Height);
 					g.DrawString("Down",cwdAnsHed,new SolidBrush(cwdAnsHedColor),frect,format);
 						
 						location.Y = location.Y + ((int)g.MeasureString((wordlist[0].word),tablefont).Height);
 						
 						for (i = 0; i < wordlist.Length; i++)
 						{
-							frect = (RectangleF)new Rectangle((int)(width / 2 + keyindent),location.Y,(int)(width / 2 - keyindent - left),(int)g.MeasureString(wordlist[i].word,tablefont).Height);
+							frect = new Rectangle(width / 2 + keyindent,location.Y,width / 2 - keyindent - left,(int)g.MeasureString(wordlist[i].word,tablefont).Height);
 						
 							if (wordlist[i].direction == 1)
 							{
@@ -1825,7 +1825,7 @@ namespace WindowsApplication1
 			}
 			// The fit check runs after drawing, even if drawing failed. It compares the final Y
 			// against the page height minus both margins.
-			if (location.Y > (int)(height - top - bottom) || cols * gridsize + left > width - right )
+			if (location.Y > height - top - bottom || cols * gridsize + left > width - right )
 			{
 			MessageBox.Show("The puzzle is too big to fit on the current paper size.  Either make the puzzle smaller or choose a larger paper size.","Puzzle will not fit on page");
 			}

@@ -86,7 +86,7 @@ namespace WindowsApplication1
 				c.crossbord = crossbord;
 				c.puzzbord = puzzbord;
 				c.AutoSize = AutoSize;
-				picBox1.Image = (Image)c.draw();
+				picBox1.Image = c.draw();
 				// A crossword built above is shown too, unless it failed.
 				picBox1.Visible = c.puzzleok;
 				chkboxanswers.Enabled = true;
@@ -112,7 +112,7 @@ namespace WindowsApplication1
 					if(c != null)
 					{
 						c.title = title;
-						picBox1.Image = (Image)c.draw();
+						picBox1.Image = c.draw();
 					}
 				}
 			}
@@ -133,7 +133,7 @@ namespace WindowsApplication1
 					if(c != null)
 					{
 						c.talign = talign;
-						picBox1.Image = (Image)c.draw();
+						picBox1.Image = c.draw();
 					}
 				}
 			}
@@ -160,7 +160,7 @@ namespace WindowsApplication1
 						{
 							c.titlefont = titlefont;
 							c.titlecolor = titlecolor;
-							picBox1.Image = (Image)c.draw();
+							picBox1.Image = c.draw();
 						}
 					}
 				}
@@ -949,7 +949,7 @@ namespace WindowsApplication1
 						if(w != null)
 						{
 							w.p2 = p2;
-							picBox1.Image = (Image)w.draw();
+							picBox1.Image = w.draw();
 							picBox1.SizeMode = PictureBoxSizeMode.AutoSize;
 							// Raising the zoom by one and then zooming out leaves it where it was,
 							// but reapplies the scale to the newly drawn page.
@@ -962,7 +962,7 @@ namespace WindowsApplication1
 						if(c != null)
 						{
 							c.p2 = p2;
-							picBox1.Image = (Image)c.draw();
+							picBox1.Image = c.draw();
 							picBox1.SizeMode = PictureBoxSizeMode.AutoSize;
 							zoomlevel++;
 							tsZoomout_Click(sender, e);

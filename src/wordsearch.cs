@@ -210,7 +210,7 @@ namespace WindowsApplication1
             Point location = new Point(left, top);
 
             // The border pen is drawn outset, so half its width is reserved on each side.
-            int halfbord = (int)puzzbord/2;
+            int halfbord = puzzbord/2;
             int total_w = cols*gridsize;
             int total_h = rows*gridsize;
             if (borderon == true)
@@ -281,7 +281,7 @@ namespace WindowsApplication1
 
                 if (borderon == true)
                 {
-                    Pen pen = new Pen(new SolidBrush(bordercolor), (float)puzzbord);
+                    Pen pen = new Pen(new SolidBrush(bordercolor), puzzbord);
                     pen.Alignment = PenAlignment.Outset;
                     g.DrawRectangle(pen, (float)(location.X-halfbord), (float)(location.Y-halfbord), (float)total_w, (float)total_h);
                 }
