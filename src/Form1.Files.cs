@@ -565,9 +565,9 @@ namespace WindowsApplication1
 		{
 			try
 			{
-				SplashScreen mY = new SplashScreen(this);
-				mY.StartPosition = FormStartPosition.CenterScreen;
-				mY.ShowDialog();
+				SplashScreen splash = new SplashScreen(this);
+				splash.StartPosition = FormStartPosition.CenterScreen;
+				splash.ShowDialog();
 
 				// wsORc is set by the splash dialog; each puzzle type gets its own start tab and
 				// default background colour.
