@@ -771,12 +771,10 @@ namespace WindowsApplication1
             {
                 int c = 0;
                 int d = 0;
-                int i = 0;
                 int j = 0;
                 int k = 0;
                 int l = 0;
                 int number = 0;
-                int m = 0;
                 Random mrand = new Random();
                 layout = new string[maxrows, maxcols];
 
@@ -1102,7 +1100,6 @@ namespace WindowsApplication1
                 // ****** sort the words using bubblesort ****** //
                 bool swap = true;
                 int i = 0;
-                int columns = 1;
 
                 if (wordlist.Length > 1)
                 {
@@ -1416,7 +1413,6 @@ namespace WindowsApplication1
 			int j = 0;
 			var holder = 0;
 			int i = 0;
-			Font key = new Font("Arial",10);
 			
 			// Landscape swaps the page width and height. Margins are not swapped.
 			if (p2.Landscape)
@@ -1444,12 +1440,10 @@ namespace WindowsApplication1
 			string textkey = "";
 			string textdown = "";
 			string textacross = "";
-			int downnum = 0;
 			int finrows = 0;
 			
             try
             {
-            	Point[] points = new Point[4];
             	                
                 RectangleF frect;
                 location.X = left;
@@ -1463,7 +1457,6 @@ namespace WindowsApplication1
 
 		
 		//  horizontal align
-        float cwdborder = puzzbord + 1;
         
 		// The border pen is drawn outset, so half its width is reserved on each side of the grid.
 		// An odd width loses one pixel to integer division.
@@ -1775,7 +1768,6 @@ namespace WindowsApplication1
 						
 							if (wordlist[i].direction == 1)
 							{
-								downnum +=1;
 								for (k = 0; k < this.words.Length; k++)
 							{
 								if (words[k].word == wordlist[i].word)
@@ -1991,7 +1983,6 @@ namespace WindowsApplication1
             int cols = 0;
             int rows = 0;
             string[,] array2d = new string[maxrows, maxcols];
-            bool diag = false;
 
             // convert the array of words to a 2D array in linear time
             array2d = arrayplacer(wordlist, maxrows, maxcols);
@@ -2012,7 +2003,6 @@ namespace WindowsApplication1
                                 else
                                 {
                                     tickertwo = (tickertwo + 1);
-                                    diag = true;
                                 }
                             }
                         }

@@ -321,7 +321,6 @@ namespace WindowsApplication1
 				
 				System.ComponentModel.TypeConverter myFontConverter       = System.ComponentModel.TypeDescriptor.GetConverter(typeof(System.Drawing.Font));
 				System.ComponentModel.TypeConverter myColorConverter      = System.ComponentModel.TypeDescriptor.GetConverter(typeof(System.Drawing.Color));
-				System.ComponentModel.TypeConverter mypageSetConverter    = System.ComponentModel.TypeDescriptor.GetConverter(typeof(System.Drawing.Printing.PageSettings));
 
 				if(words.Length > 0)
 				{
@@ -609,7 +608,6 @@ namespace WindowsApplication1
 			{
 				System.ComponentModel.TypeConverter myFontConverter       = System.ComponentModel.TypeDescriptor.GetConverter(typeof(System.Drawing.Font));
 				System.ComponentModel.TypeConverter myColorConverter      = System.ComponentModel.TypeDescriptor.GetConverter(typeof(System.Drawing.Color));
-				System.ComponentModel.TypeConverter mypageSetConverter    = System.ComponentModel.TypeDescriptor.GetConverter(typeof(System.Drawing.Printing.PageSettings));
 				
 				openFileDialog1.Title = "Open Word Searh or CrossWord Puzzle";
 				openFileDialog1.Filter = "Word Search/CrossWord(*.wsp)|";

@@ -438,7 +438,6 @@ namespace WindowsApplication1
 			try
 			{
 
-				Rectangle rc = new Rectangle(this.panel2.Left,this.panel2.Top,this.panel2.Width,this.panel2.Height);
 				// This places radpuzzle so its right edge sits on the panel's midpoint, with
 				// radanswer just after it. radpuzzle lies inside panel2, so the panel's own Left
 				// is not added: a Width of 400 and a button width of 80 give Left = 200 - 80 =

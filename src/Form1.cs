@@ -873,7 +873,6 @@ namespace WindowsApplication1
 		{
 			int i=0;
 			int c=0;
-			int index=0;
 			try
 			{
 				cluecombo[] temp=new cluecombo[words.Length-1];
