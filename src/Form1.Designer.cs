@@ -57,12 +57,12 @@ namespace WindowsApplication1
             this.tabCross = new System.Windows.Forms.TabPage();
             this.groupBox7 = new System.Windows.Forms.GroupBox();
             this.label20 = new System.Windows.Forms.Label();
-            this.textBox4 = new System.Windows.Forms.TextBox();
+            this.txtTitle2 = new System.Windows.Forms.TextBox();
             this.label19 = new System.Windows.Forms.Label();
-            this.comboBox1 = new System.Windows.Forms.ComboBox();
-            this.button7 = new System.Windows.Forms.Button();
+            this.comboTitleAlign2 = new System.Windows.Forms.ComboBox();
+            this.butTitleFont2 = new System.Windows.Forms.Button();
             this.butHeaderCross = new System.Windows.Forms.Button();
-            this.button6 = new System.Windows.Forms.Button();
+            this.butHeader2 = new System.Windows.Forms.Button();
             this.groupBox6 = new System.Windows.Forms.GroupBox();
             this.label18 = new System.Windows.Forms.Label();
             this.txtAnswer = new System.Windows.Forms.TextBox();
@@ -72,7 +72,7 @@ namespace WindowsApplication1
             this.colWord = new System.Windows.Forms.ColumnHeader();
             this.colClue = new System.Windows.Forms.ColumnHeader();
             this.listView1 = new System.Windows.Forms.ListView();
-            this.button11 = new System.Windows.Forms.Button();
+            this.butCreate2 = new System.Windows.Forms.Button();
             this.butUpdate2 = new System.Windows.Forms.Button();
             this.groupCopts = new System.Windows.Forms.GroupBox();
             this.chkCKey = new System.Windows.Forms.CheckBox();
@@ -86,16 +86,16 @@ namespace WindowsApplication1
             this.lstboxWords = new System.Windows.Forms.ListBox();
             this.butUp = new System.Windows.Forms.Button();
             this.butDown = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.butCreate = new System.Windows.Forms.Button();
             this.butUpdate = new System.Windows.Forms.Button();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.label2 = new System.Windows.Forms.Label();
-            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.txtTitle = new System.Windows.Forms.TextBox();
             this.label9 = new System.Windows.Forms.Label();
-            this.comboBox3 = new System.Windows.Forms.ComboBox();
-            this.button3 = new System.Windows.Forms.Button();
+            this.comboTitleAlign = new System.Windows.Forms.ComboBox();
+            this.butTitleFont = new System.Windows.Forms.Button();
             this.butMoreText = new System.Windows.Forms.Button();
-            this.button9 = new System.Windows.Forms.Button();
+            this.butHeader = new System.Windows.Forms.Button();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.chkboxdiag = new System.Windows.Forms.CheckBox();
             this.chkboxreverse = new System.Windows.Forms.CheckBox();
@@ -103,7 +103,7 @@ namespace WindowsApplication1
             this.chkboxuppercase = new System.Windows.Forms.CheckBox();
             this.chkboxWords = new System.Windows.Forms.CheckBox();
             this.chkboxanswers = new System.Windows.Forms.CheckBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.butLetterFont = new System.Windows.Forms.Button();
             this.tabOptions = new System.Windows.Forms.TabPage();
             this.label3 = new System.Windows.Forms.Label();
             this.numRows = new System.Windows.Forms.NumericUpDown();
@@ -113,19 +113,19 @@ namespace WindowsApplication1
             this.numGridSize = new System.Windows.Forms.NumericUpDown();
             this.Background = new System.Windows.Forms.GroupBox();
             this.label4 = new System.Windows.Forms.Label();
-            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.picBack = new System.Windows.Forms.PictureBox();
             this.chkBorder = new System.Windows.Forms.CheckBox();
-            this.label5 = new System.Windows.Forms.Label();
-            this.pictureBox4 = new System.Windows.Forms.PictureBox();
+            this.lblBorder = new System.Windows.Forms.Label();
+            this.picBorder = new System.Windows.Forms.PictureBox();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.picbackprev = new System.Windows.Forms.PictureBox();
-            this.button4 = new System.Windows.Forms.Button();
+            this.butopenimage = new System.Windows.Forms.Button();
             this.butremoveimage = new System.Windows.Forms.Button();
             this.combobackpic = new System.Windows.Forms.ComboBox();
             this.groupBox5 = new System.Windows.Forms.GroupBox();
             this.label8 = new System.Windows.Forms.Label();
-            this.comboBox2 = new System.Windows.Forms.ComboBox();
-            this.button5 = new System.Windows.Forms.Button();
+            this.comboKeyAlign = new System.Windows.Forms.ComboBox();
+            this.butKeyFont = new System.Windows.Forms.Button();
             this.chkkeynum = new System.Windows.Forms.CheckBox();
             this.groupBox8 = new System.Windows.Forms.GroupBox();
             this.label21 = new System.Windows.Forms.Label();
@@ -155,15 +155,15 @@ namespace WindowsApplication1
             this.label26 = new System.Windows.Forms.Label();
             this.numcrossbord = new System.Windows.Forms.NumericUpDown();
             this.splitter1 = new System.Windows.Forms.Splitter();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.panelHeader = new System.Windows.Forms.Panel();
             this.label10 = new System.Windows.Forms.Label();
             this.rtxtheader = new System.Windows.Forms.RichTextBox();
             this.label11 = new System.Windows.Forms.Label();
-            this.comboBox4 = new System.Windows.Forms.ComboBox();
-            this.button8 = new System.Windows.Forms.Button();
+            this.comboHeaderAlign = new System.Windows.Forms.ComboBox();
+            this.butHeaderFont = new System.Windows.Forms.Button();
             this.butclosepanel = new System.Windows.Forms.Button();
             this.splitter2 = new System.Windows.Forms.Splitter();
-            this.panel2 = new System.Windows.Forms.Panel();
+            this.panelPuzzle = new System.Windows.Forms.Panel();
             this.radpuzzle = new System.Windows.Forms.RadioButton();
             this.radanswer = new System.Windows.Forms.RadioButton();
             this.picBox1 = new System.Windows.Forms.PictureBox();
@@ -180,8 +180,8 @@ namespace WindowsApplication1
             ((System.ComponentModel.ISupportInitialize)(this.numRows)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numCols)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numGridSize)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picBack)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picBorder)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picbackprev)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picGridBack)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picGridBorder)).BeginInit();
@@ -210,8 +210,8 @@ namespace WindowsApplication1
             this.groupBox8.SuspendLayout();
             this.tabAdvanced.SuspendLayout();
             this.grpspacing.SuspendLayout();
-            this.panel1.SuspendLayout();
-            this.panel2.SuspendLayout();
+            this.panelHeader.SuspendLayout();
+            this.panelPuzzle.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuStrip1
@@ -511,12 +511,12 @@ namespace WindowsApplication1
             // 
             // groupBox7
             // 
-            this.groupBox7.Controls.Add(this.button6);
+            this.groupBox7.Controls.Add(this.butHeader2);
             this.groupBox7.Controls.Add(this.butHeaderCross);
-            this.groupBox7.Controls.Add(this.button7);
-            this.groupBox7.Controls.Add(this.comboBox1);
+            this.groupBox7.Controls.Add(this.butTitleFont2);
+            this.groupBox7.Controls.Add(this.comboTitleAlign2);
             this.groupBox7.Controls.Add(this.label19);
-            this.groupBox7.Controls.Add(this.textBox4);
+            this.groupBox7.Controls.Add(this.txtTitle2);
             this.groupBox7.Controls.Add(this.label20);
             this.groupBox7.Location = new System.Drawing.Point(6, 6);
             this.groupBox7.Name = "groupBox7";
@@ -533,13 +533,13 @@ namespace WindowsApplication1
             this.label20.Text = "Title";
             this.label20.TabIndex = 0;
             // 
-            // textBox4
+            // txtTitle2
             // 
-            this.textBox4.Location = new System.Drawing.Point(50, 19);
-            this.textBox4.Name = "textBox4";
-            this.textBox4.Size = new System.Drawing.Size(230, 20);
-            this.textBox4.TabIndex = 1;
-            this.textBox4.TextChanged += new System.EventHandler(this.textBox4_TextChanged);
+            this.txtTitle2.Location = new System.Drawing.Point(50, 19);
+            this.txtTitle2.Name = "txtTitle2";
+            this.txtTitle2.Size = new System.Drawing.Size(230, 20);
+            this.txtTitle2.TabIndex = 1;
+            this.txtTitle2.TextChanged += new System.EventHandler(this.txtTitle2_TextChanged);
             // 
             // label19
             // 
@@ -550,28 +550,28 @@ namespace WindowsApplication1
             this.label19.Text = "Align";
             this.label19.TabIndex = 2;
             // 
-            // comboBox1
+            // comboTitleAlign2
             // 
-            this.comboBox1.Items.AddRange(new object[] {
+            this.comboTitleAlign2.Items.AddRange(new object[] {
             "Center",
             "Left",
             "Right"});
-            this.comboBox1.FormattingEnabled = true;
-            this.comboBox1.Location = new System.Drawing.Point(50, 47);
-            this.comboBox1.Name = "comboBox1";
-            this.comboBox1.Size = new System.Drawing.Size(100, 21);
-            this.comboBox1.TabIndex = 3;
-            this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.comboTitleAlign2.FormattingEnabled = true;
+            this.comboTitleAlign2.Location = new System.Drawing.Point(50, 47);
+            this.comboTitleAlign2.Name = "comboTitleAlign2";
+            this.comboTitleAlign2.Size = new System.Drawing.Size(100, 21);
+            this.comboTitleAlign2.TabIndex = 3;
+            this.comboTitleAlign2.SelectedIndexChanged += new System.EventHandler(this.comboTitleAlign2_SelectedIndexChanged);
             // 
-            // button7
+            // butTitleFont2
             // 
-            this.button7.Location = new System.Drawing.Point(160, 46);
-            this.button7.Name = "button7";
-            this.button7.Size = new System.Drawing.Size(80, 23);
-            this.button7.Text = "Font...";
-            this.button7.UseVisualStyleBackColor = true;
-            this.button7.TabIndex = 4;
-            this.button7.Click += new System.EventHandler(this.button7_Click);
+            this.butTitleFont2.Location = new System.Drawing.Point(160, 46);
+            this.butTitleFont2.Name = "butTitleFont2";
+            this.butTitleFont2.Size = new System.Drawing.Size(80, 23);
+            this.butTitleFont2.Text = "Font...";
+            this.butTitleFont2.UseVisualStyleBackColor = true;
+            this.butTitleFont2.TabIndex = 4;
+            this.butTitleFont2.Click += new System.EventHandler(this.butTitleFont2_Click);
             // 
             // butHeaderCross
             // 
@@ -583,20 +583,20 @@ namespace WindowsApplication1
             this.butHeaderCross.TabIndex = 5;
             this.butHeaderCross.Click += new System.EventHandler(this.butHeaderCross_Click);
             // 
-            // button6
+            // butHeader2
             // 
-            this.button6.Location = new System.Drawing.Point(50, 76);
-            this.button6.Name = "button6";
-            this.button6.Size = new System.Drawing.Size(80, 23);
-            this.button6.Text = "Header>>";
-            this.button6.UseVisualStyleBackColor = true;
-            this.button6.TabIndex = 6;
-            this.button6.Click += new System.EventHandler(this.button6_Click);
+            this.butHeader2.Location = new System.Drawing.Point(50, 76);
+            this.butHeader2.Name = "butHeader2";
+            this.butHeader2.Size = new System.Drawing.Size(80, 23);
+            this.butHeader2.Text = "Header>>";
+            this.butHeader2.UseVisualStyleBackColor = true;
+            this.butHeader2.TabIndex = 6;
+            this.butHeader2.Click += new System.EventHandler(this.butHeader2_Click);
             // 
             // groupBox6
             // 
             this.groupBox6.Controls.Add(this.butUpdate2);
-            this.groupBox6.Controls.Add(this.button11);
+            this.groupBox6.Controls.Add(this.butCreate2);
             this.groupBox6.Controls.Add(this.listView1);
             this.groupBox6.Controls.Add(this.butAddClueCross);
             this.groupBox6.Controls.Add(this.txtclue);
@@ -679,15 +679,15 @@ namespace WindowsApplication1
             this.listView1.SelectedIndexChanged += new System.EventHandler(this.listView1_SelectedIndexChanged);
             this.listView1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.listView1_KeyDown);
             // 
-            // button11
+            // butCreate2
             // 
-            this.button11.Location = new System.Drawing.Point(8, 280);
-            this.button11.Name = "button11";
-            this.button11.Size = new System.Drawing.Size(100, 28);
-            this.button11.Text = "Create";
-            this.button11.UseVisualStyleBackColor = true;
-            this.button11.TabIndex = 6;
-            this.button11.Click += new System.EventHandler(this.button11_Click);
+            this.butCreate2.Location = new System.Drawing.Point(8, 280);
+            this.butCreate2.Name = "butCreate2";
+            this.butCreate2.Size = new System.Drawing.Size(100, 28);
+            this.butCreate2.Text = "Create";
+            this.butCreate2.UseVisualStyleBackColor = true;
+            this.butCreate2.TabIndex = 6;
+            this.butCreate2.Click += new System.EventHandler(this.butCreate2_Click);
             // 
             // butUpdate2
             // 
@@ -761,7 +761,7 @@ namespace WindowsApplication1
             // groupBox1
             // 
             this.groupBox1.Controls.Add(this.butUpdate);
-            this.groupBox1.Controls.Add(this.button2);
+            this.groupBox1.Controls.Add(this.butCreate);
             this.groupBox1.Controls.Add(this.butDown);
             this.groupBox1.Controls.Add(this.butUp);
             this.groupBox1.Controls.Add(this.lstboxWords);
@@ -832,15 +832,15 @@ namespace WindowsApplication1
             this.butDown.TabIndex = 5;
             this.butDown.Click += new System.EventHandler(this.butDown_Click);
             // 
-            // button2
+            // butCreate
             // 
-            this.button2.Location = new System.Drawing.Point(8, 250);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(100, 28);
-            this.button2.Text = "Create";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.TabIndex = 6;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.butCreate.Location = new System.Drawing.Point(8, 250);
+            this.butCreate.Name = "butCreate";
+            this.butCreate.Size = new System.Drawing.Size(100, 28);
+            this.butCreate.Text = "Create";
+            this.butCreate.UseVisualStyleBackColor = true;
+            this.butCreate.TabIndex = 6;
+            this.butCreate.Click += new System.EventHandler(this.butCreate_Click);
             // 
             // butUpdate
             // 
@@ -855,12 +855,12 @@ namespace WindowsApplication1
             // 
             // groupBox2
             // 
-            this.groupBox2.Controls.Add(this.button9);
+            this.groupBox2.Controls.Add(this.butHeader);
             this.groupBox2.Controls.Add(this.butMoreText);
-            this.groupBox2.Controls.Add(this.button3);
-            this.groupBox2.Controls.Add(this.comboBox3);
+            this.groupBox2.Controls.Add(this.butTitleFont);
+            this.groupBox2.Controls.Add(this.comboTitleAlign);
             this.groupBox2.Controls.Add(this.label9);
-            this.groupBox2.Controls.Add(this.textBox1);
+            this.groupBox2.Controls.Add(this.txtTitle);
             this.groupBox2.Controls.Add(this.label2);
             this.groupBox2.Location = new System.Drawing.Point(6, 302);
             this.groupBox2.Name = "groupBox2";
@@ -877,13 +877,13 @@ namespace WindowsApplication1
             this.label2.Text = "Title";
             this.label2.TabIndex = 0;
             // 
-            // textBox1
+            // txtTitle
             // 
-            this.textBox1.Location = new System.Drawing.Point(50, 19);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new System.Drawing.Size(230, 20);
-            this.textBox1.TabIndex = 1;
-            this.textBox1.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.txtTitle.Location = new System.Drawing.Point(50, 19);
+            this.txtTitle.Name = "txtTitle";
+            this.txtTitle.Size = new System.Drawing.Size(230, 20);
+            this.txtTitle.TabIndex = 1;
+            this.txtTitle.TextChanged += new System.EventHandler(this.txtTitle_TextChanged);
             // 
             // label9
             // 
@@ -894,28 +894,28 @@ namespace WindowsApplication1
             this.label9.Text = "Align";
             this.label9.TabIndex = 2;
             // 
-            // comboBox3
+            // comboTitleAlign
             // 
-            this.comboBox3.Items.AddRange(new object[] {
+            this.comboTitleAlign.Items.AddRange(new object[] {
             "Center",
             "Left",
             "Right"});
-            this.comboBox3.FormattingEnabled = true;
-            this.comboBox3.Location = new System.Drawing.Point(50, 47);
-            this.comboBox3.Name = "comboBox3";
-            this.comboBox3.Size = new System.Drawing.Size(100, 21);
-            this.comboBox3.TabIndex = 3;
-            this.comboBox3.SelectedIndexChanged += new System.EventHandler(this.comboBox3_SelectedIndexChanged);
+            this.comboTitleAlign.FormattingEnabled = true;
+            this.comboTitleAlign.Location = new System.Drawing.Point(50, 47);
+            this.comboTitleAlign.Name = "comboTitleAlign";
+            this.comboTitleAlign.Size = new System.Drawing.Size(100, 21);
+            this.comboTitleAlign.TabIndex = 3;
+            this.comboTitleAlign.SelectedIndexChanged += new System.EventHandler(this.comboTitleAlign_SelectedIndexChanged);
             // 
-            // button3
+            // butTitleFont
             // 
-            this.button3.Location = new System.Drawing.Point(160, 46);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(80, 23);
-            this.button3.Text = "Font...";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.TabIndex = 4;
-            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.butTitleFont.Location = new System.Drawing.Point(160, 46);
+            this.butTitleFont.Name = "butTitleFont";
+            this.butTitleFont.Size = new System.Drawing.Size(80, 23);
+            this.butTitleFont.Text = "Font...";
+            this.butTitleFont.UseVisualStyleBackColor = true;
+            this.butTitleFont.TabIndex = 4;
+            this.butTitleFont.Click += new System.EventHandler(this.butTitleFont_Click);
             // 
             // butMoreText
             // 
@@ -927,19 +927,19 @@ namespace WindowsApplication1
             this.butMoreText.TabIndex = 5;
             this.butMoreText.Click += new System.EventHandler(this.butMoreText_Click);
             // 
-            // button9
+            // butHeader
             // 
-            this.button9.Location = new System.Drawing.Point(50, 76);
-            this.button9.Name = "button9";
-            this.button9.Size = new System.Drawing.Size(80, 23);
-            this.button9.Text = "Header>>";
-            this.button9.UseVisualStyleBackColor = true;
-            this.button9.TabIndex = 6;
-            this.button9.Click += new System.EventHandler(this.button9_Click);
+            this.butHeader.Location = new System.Drawing.Point(50, 76);
+            this.butHeader.Name = "butHeader";
+            this.butHeader.Size = new System.Drawing.Size(80, 23);
+            this.butHeader.Text = "Header>>";
+            this.butHeader.UseVisualStyleBackColor = true;
+            this.butHeader.TabIndex = 6;
+            this.butHeader.Click += new System.EventHandler(this.butHeader_Click);
             // 
             // groupBox3
             // 
-            this.groupBox3.Controls.Add(this.button1);
+            this.groupBox3.Controls.Add(this.butLetterFont);
             this.groupBox3.Controls.Add(this.chkboxanswers);
             this.groupBox3.Controls.Add(this.chkboxWords);
             this.groupBox3.Controls.Add(this.chkboxuppercase);
@@ -1025,15 +1025,15 @@ namespace WindowsApplication1
             this.chkboxanswers.TabIndex = 5;
             this.chkboxanswers.CheckedChanged += new System.EventHandler(this.chkboxanswers_CheckedChanged);
             // 
-            // button1
+            // butLetterFont
             // 
-            this.button1.Location = new System.Drawing.Point(180, 18);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(100, 23);
-            this.button1.Text = "Letter Font...";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.TabIndex = 6;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.butLetterFont.Location = new System.Drawing.Point(180, 18);
+            this.butLetterFont.Name = "butLetterFont";
+            this.butLetterFont.Size = new System.Drawing.Size(100, 23);
+            this.butLetterFont.Text = "Letter Font...";
+            this.butLetterFont.UseVisualStyleBackColor = true;
+            this.butLetterFont.TabIndex = 6;
+            this.butLetterFont.Click += new System.EventHandler(this.butLetterFont_Click);
             // 
             // tabOptions
             // 
@@ -1112,10 +1112,10 @@ namespace WindowsApplication1
             // 
             // Background
             // 
-            this.Background.Controls.Add(this.pictureBox4);
-            this.Background.Controls.Add(this.label5);
+            this.Background.Controls.Add(this.picBorder);
+            this.Background.Controls.Add(this.lblBorder);
             this.Background.Controls.Add(this.chkBorder);
-            this.Background.Controls.Add(this.pictureBox2);
+            this.Background.Controls.Add(this.picBack);
             this.Background.Controls.Add(this.label4);
             this.Background.Location = new System.Drawing.Point(6, 92);
             this.Background.Name = "Background";
@@ -1132,14 +1132,14 @@ namespace WindowsApplication1
             this.label4.Text = "Colour";
             this.label4.TabIndex = 0;
             // 
-            // pictureBox2
+            // picBack
             // 
-            this.pictureBox2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox2.Location = new System.Drawing.Point(90, 18);
-            this.pictureBox2.Name = "pictureBox2";
-            this.pictureBox2.Size = new System.Drawing.Size(40, 20);
-            this.pictureBox2.TabIndex = 1;
-            this.pictureBox2.Click += new System.EventHandler(this.pictureBox2_Click);
+            this.picBack.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.picBack.Location = new System.Drawing.Point(90, 18);
+            this.picBack.Name = "picBack";
+            this.picBack.Size = new System.Drawing.Size(40, 20);
+            this.picBack.TabIndex = 1;
+            this.picBack.Click += new System.EventHandler(this.picBack_Click);
             // 
             // chkBorder
             // 
@@ -1154,29 +1154,29 @@ namespace WindowsApplication1
             this.chkBorder.TabIndex = 2;
             this.chkBorder.CheckedChanged += new System.EventHandler(this.chkBorder_CheckedChanged);
             // 
-            // label5
+            // lblBorder
             // 
-            this.label5.AutoSize = true;
-            this.label5.Location = new System.Drawing.Point(8, 50);
-            this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(70, 13);
-            this.label5.Text = "Border colour";
-            this.label5.TabIndex = 3;
+            this.lblBorder.AutoSize = true;
+            this.lblBorder.Location = new System.Drawing.Point(8, 50);
+            this.lblBorder.Name = "lblBorder";
+            this.lblBorder.Size = new System.Drawing.Size(70, 13);
+            this.lblBorder.Text = "Border colour";
+            this.lblBorder.TabIndex = 3;
             // 
-            // pictureBox4
+            // picBorder
             // 
-            this.pictureBox4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox4.Location = new System.Drawing.Point(90, 46);
-            this.pictureBox4.Name = "pictureBox4";
-            this.pictureBox4.Size = new System.Drawing.Size(40, 20);
-            this.pictureBox4.TabIndex = 4;
-            this.pictureBox4.Click += new System.EventHandler(this.pictureBox4_Click);
+            this.picBorder.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.picBorder.Location = new System.Drawing.Point(90, 46);
+            this.picBorder.Name = "picBorder";
+            this.picBorder.Size = new System.Drawing.Size(40, 20);
+            this.picBorder.TabIndex = 4;
+            this.picBorder.Click += new System.EventHandler(this.picBorder_Click);
             // 
             // groupBox4
             // 
             this.groupBox4.Controls.Add(this.combobackpic);
             this.groupBox4.Controls.Add(this.butremoveimage);
-            this.groupBox4.Controls.Add(this.button4);
+            this.groupBox4.Controls.Add(this.butopenimage);
             this.groupBox4.Controls.Add(this.picbackprev);
             this.groupBox4.Location = new System.Drawing.Point(6, 178);
             this.groupBox4.Name = "groupBox4";
@@ -1192,15 +1192,15 @@ namespace WindowsApplication1
             this.picbackprev.Size = new System.Drawing.Size(80, 80);
             this.picbackprev.TabIndex = 0;
             // 
-            // button4
+            // butopenimage
             // 
-            this.button4.Location = new System.Drawing.Point(100, 20);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(80, 23);
-            this.button4.Text = "Open...";
-            this.button4.UseVisualStyleBackColor = true;
-            this.button4.TabIndex = 1;
-            this.button4.Click += new System.EventHandler(this.button4_Click);
+            this.butopenimage.Location = new System.Drawing.Point(100, 20);
+            this.butopenimage.Name = "butopenimage";
+            this.butopenimage.Size = new System.Drawing.Size(80, 23);
+            this.butopenimage.Text = "Open...";
+            this.butopenimage.UseVisualStyleBackColor = true;
+            this.butopenimage.TabIndex = 1;
+            this.butopenimage.Click += new System.EventHandler(this.butopenimage_Click);
             // 
             // butremoveimage
             // 
@@ -1229,8 +1229,8 @@ namespace WindowsApplication1
             // groupBox5
             // 
             this.groupBox5.Controls.Add(this.chkkeynum);
-            this.groupBox5.Controls.Add(this.button5);
-            this.groupBox5.Controls.Add(this.comboBox2);
+            this.groupBox5.Controls.Add(this.butKeyFont);
+            this.groupBox5.Controls.Add(this.comboKeyAlign);
             this.groupBox5.Controls.Add(this.label8);
             this.groupBox5.Location = new System.Drawing.Point(6, 294);
             this.groupBox5.Name = "groupBox5";
@@ -1247,28 +1247,28 @@ namespace WindowsApplication1
             this.label8.Text = "Align";
             this.label8.TabIndex = 0;
             // 
-            // comboBox2
+            // comboKeyAlign
             // 
-            this.comboBox2.Items.AddRange(new object[] {
+            this.comboKeyAlign.Items.AddRange(new object[] {
             "Center",
             "Left",
             "Right"});
-            this.comboBox2.FormattingEnabled = true;
-            this.comboBox2.Location = new System.Drawing.Point(50, 19);
-            this.comboBox2.Name = "comboBox2";
-            this.comboBox2.Size = new System.Drawing.Size(100, 21);
-            this.comboBox2.TabIndex = 1;
-            this.comboBox2.SelectedIndexChanged += new System.EventHandler(this.comboBox2_SelectedIndexChanged);
+            this.comboKeyAlign.FormattingEnabled = true;
+            this.comboKeyAlign.Location = new System.Drawing.Point(50, 19);
+            this.comboKeyAlign.Name = "comboKeyAlign";
+            this.comboKeyAlign.Size = new System.Drawing.Size(100, 21);
+            this.comboKeyAlign.TabIndex = 1;
+            this.comboKeyAlign.SelectedIndexChanged += new System.EventHandler(this.comboKeyAlign_SelectedIndexChanged);
             // 
-            // button5
+            // butKeyFont
             // 
-            this.button5.Location = new System.Drawing.Point(160, 18);
-            this.button5.Name = "button5";
-            this.button5.Size = new System.Drawing.Size(90, 23);
-            this.button5.Text = "Key Font...";
-            this.button5.UseVisualStyleBackColor = true;
-            this.button5.TabIndex = 2;
-            this.button5.Click += new System.EventHandler(this.button5_Click);
+            this.butKeyFont.Location = new System.Drawing.Point(160, 18);
+            this.butKeyFont.Name = "butKeyFont";
+            this.butKeyFont.Size = new System.Drawing.Size(90, 23);
+            this.butKeyFont.Text = "Key Font...";
+            this.butKeyFont.UseVisualStyleBackColor = true;
+            this.butKeyFont.TabIndex = 2;
+            this.butKeyFont.Click += new System.EventHandler(this.butKeyFont_Click);
             // 
             // chkkeynum
             // 
@@ -1566,20 +1566,20 @@ namespace WindowsApplication1
             this.splitter1.Size = new System.Drawing.Size(3, 651);
             this.splitter1.TabIndex = 3;
             // 
-            // panel1
+            // panelHeader
             // 
-            this.panel1.Controls.Add(this.butclosepanel);
-            this.panel1.Controls.Add(this.button8);
-            this.panel1.Controls.Add(this.comboBox4);
-            this.panel1.Controls.Add(this.label11);
-            this.panel1.Controls.Add(this.rtxtheader);
-            this.panel1.Controls.Add(this.label10);
-            this.panel1.Dock = System.Windows.Forms.DockStyle.Left;
-            this.panel1.Location = new System.Drawing.Point(313, 49);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(220, 651);
-            this.panel1.Visible = false;
-            this.panel1.TabIndex = 4;
+            this.panelHeader.Controls.Add(this.butclosepanel);
+            this.panelHeader.Controls.Add(this.butHeaderFont);
+            this.panelHeader.Controls.Add(this.comboHeaderAlign);
+            this.panelHeader.Controls.Add(this.label11);
+            this.panelHeader.Controls.Add(this.rtxtheader);
+            this.panelHeader.Controls.Add(this.label10);
+            this.panelHeader.Dock = System.Windows.Forms.DockStyle.Left;
+            this.panelHeader.Location = new System.Drawing.Point(313, 49);
+            this.panelHeader.Name = "panelHeader";
+            this.panelHeader.Size = new System.Drawing.Size(220, 651);
+            this.panelHeader.Visible = false;
+            this.panelHeader.TabIndex = 4;
             // 
             // label10
             // 
@@ -1608,28 +1608,28 @@ namespace WindowsApplication1
             this.label11.Text = "Align";
             this.label11.TabIndex = 2;
             // 
-            // comboBox4
+            // comboHeaderAlign
             // 
-            this.comboBox4.Items.AddRange(new object[] {
+            this.comboHeaderAlign.Items.AddRange(new object[] {
             "Center",
             "Left",
             "Right"});
-            this.comboBox4.FormattingEnabled = true;
-            this.comboBox4.Location = new System.Drawing.Point(50, 237);
-            this.comboBox4.Name = "comboBox4";
-            this.comboBox4.Size = new System.Drawing.Size(100, 21);
-            this.comboBox4.TabIndex = 3;
-            this.comboBox4.SelectedIndexChanged += new System.EventHandler(this.comboBox4_SelectedIndexChanged);
+            this.comboHeaderAlign.FormattingEnabled = true;
+            this.comboHeaderAlign.Location = new System.Drawing.Point(50, 237);
+            this.comboHeaderAlign.Name = "comboHeaderAlign";
+            this.comboHeaderAlign.Size = new System.Drawing.Size(100, 21);
+            this.comboHeaderAlign.TabIndex = 3;
+            this.comboHeaderAlign.SelectedIndexChanged += new System.EventHandler(this.comboHeaderAlign_SelectedIndexChanged);
             // 
-            // button8
+            // butHeaderFont
             // 
-            this.button8.Location = new System.Drawing.Point(8, 266);
-            this.button8.Name = "button8";
-            this.button8.Size = new System.Drawing.Size(75, 23);
-            this.button8.Text = "Font...";
-            this.button8.UseVisualStyleBackColor = true;
-            this.button8.TabIndex = 4;
-            this.button8.Click += new System.EventHandler(this.button8_Click);
+            this.butHeaderFont.Location = new System.Drawing.Point(8, 266);
+            this.butHeaderFont.Name = "butHeaderFont";
+            this.butHeaderFont.Size = new System.Drawing.Size(75, 23);
+            this.butHeaderFont.Text = "Font...";
+            this.butHeaderFont.UseVisualStyleBackColor = true;
+            this.butHeaderFont.TabIndex = 4;
+            this.butHeaderFont.Click += new System.EventHandler(this.butHeaderFont_Click);
             // 
             // butclosepanel
             // 
@@ -1648,17 +1648,17 @@ namespace WindowsApplication1
             this.splitter2.Size = new System.Drawing.Size(3, 651);
             this.splitter2.TabIndex = 5;
             // 
-            // panel2
+            // panelPuzzle
             // 
-            this.panel2.Controls.Add(this.picBox1);
-            this.panel2.Controls.Add(this.radanswer);
-            this.panel2.Controls.Add(this.radpuzzle);
-            this.panel2.AutoScroll = true;
-            this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel2.Location = new System.Drawing.Point(536, 49);
-            this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(464, 651);
-            this.panel2.TabIndex = 6;
+            this.panelPuzzle.Controls.Add(this.picBox1);
+            this.panelPuzzle.Controls.Add(this.radanswer);
+            this.panelPuzzle.Controls.Add(this.radpuzzle);
+            this.panelPuzzle.AutoScroll = true;
+            this.panelPuzzle.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelPuzzle.Location = new System.Drawing.Point(536, 49);
+            this.panelPuzzle.Name = "panelPuzzle";
+            this.panelPuzzle.Size = new System.Drawing.Size(464, 651);
+            this.panelPuzzle.TabIndex = 6;
             // 
             // radpuzzle
             // 
@@ -1729,9 +1729,9 @@ namespace WindowsApplication1
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1000, 700);
-            this.Controls.Add(this.panel2);
+            this.Controls.Add(this.panelPuzzle);
             this.Controls.Add(this.splitter2);
-            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.panelHeader);
             this.Controls.Add(this.splitter1);
             this.Controls.Add(this.tabCrossword);
             this.Controls.Add(this.toolStrip1);
@@ -1745,8 +1745,8 @@ namespace WindowsApplication1
             ((System.ComponentModel.ISupportInitialize)(this.numRows)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numCols)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numGridSize)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picBack)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picBorder)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.picbackprev)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.picGridBack)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.picGridBorder)).EndInit();
@@ -1792,10 +1792,10 @@ namespace WindowsApplication1
             this.tabAdvanced.PerformLayout();
             this.grpspacing.ResumeLayout(false);
             this.grpspacing.PerformLayout();
-            this.panel1.ResumeLayout(false);
-            this.panel1.PerformLayout();
-            this.panel2.ResumeLayout(false);
-            this.panel2.PerformLayout();
+            this.panelHeader.ResumeLayout(false);
+            this.panelHeader.PerformLayout();
+            this.panelPuzzle.ResumeLayout(false);
+            this.panelPuzzle.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 

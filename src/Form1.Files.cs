@@ -28,14 +28,14 @@ namespace WindowsApplication1
 					answerkey = true;
 					// Regenerating is blocked while answers are shown, so a new layout cannot be
 					// built with the key on.
-					button11.Enabled = false;
+					butCreate2.Enabled = false;
 				}
 				else
 				{
 					butUpdate2.Text = "Show Answers";
 					chkboxanswers.Checked = false;
 					answerkey = false;
-					button11.Enabled = true;
+					butCreate2.Enabled = true;
 				}
 				if(c == null)
 				{
@@ -102,11 +102,11 @@ namespace WindowsApplication1
 
 		}
 
-		private void textBox4_TextChanged(object sender, System.EventArgs e)
+		private void txtTitle2_TextChanged(object sender, System.EventArgs e)
 		{
 			try
 			{
-				title = textBox4.Text;
+				title = txtTitle2.Text;
 				if( wsORc == "Crossword")
 				{
 					if(c != null)
@@ -123,11 +123,11 @@ namespace WindowsApplication1
 			
 		}
 
-		private void comboBox1_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void comboTitleAlign2_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			try
 			{
-				talign = (string)comboBox1.SelectedItem;
+				talign = (string)comboTitleAlign2.SelectedItem;
 				if( wsORc == "Crossword")
 				{
 					if(c != null)
@@ -144,7 +144,7 @@ namespace WindowsApplication1
 			
 		}
 
-		private void button7_Click(object sender, System.EventArgs e)
+		private void butTitleFont2_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -531,9 +531,9 @@ namespace WindowsApplication1
 				lblzoom.Text = "100%";
 				picBox1.Visible = false;
 				radanswer.Enabled = false;
-				button2.Enabled = true;
-				textBox4.Text = "";
-				textBox1.Text = "";
+				butCreate.Enabled = true;
+				txtTitle2.Text = "";
+				txtTitle.Text = "";
 				rtxtheader.Text = "";
 				w = null;
 				c = null;
@@ -575,12 +575,12 @@ namespace WindowsApplication1
 					case "Crossword" :
 						tabCrossword.SelectedIndex = 0;
 						backcolor = System.Drawing.Color.LightGray;
-						pictureBox2.BackColor = backcolor;			
+						picBack.BackColor = backcolor;			
 						break;
 					case "Word Search" :
 						tabCrossword.SelectedIndex = 1;
 						backcolor = System.Drawing.Color.White;
-						pictureBox2.BackColor = backcolor;
+						picBack.BackColor = backcolor;
 						break;
 					default :
 						break;
@@ -703,7 +703,7 @@ namespace WindowsApplication1
 
 					if( wsORc == "Word Search")
 					{
-						button2_Click(sender, e);
+						butCreate_Click(sender, e);
 
 						count2 = Convert.ToInt32(infile.ReadLine());
 
@@ -737,15 +737,15 @@ namespace WindowsApplication1
 							w.draw();
 						}
 						
-						textBox1.Text = title;
+						txtTitle.Text = title;
 						rtxtheader.Text = header;
 						chkboxlowercase.Checked = lowercase;
 						chkboxuppercase.Checked = uppercase;
 						chkboxdiag.Checked = diagonal;
 						chkboxreverse.Checked = reverse;
 						chkboxWords.Checked = wordsbelow;
-						comboBox3.SelectedItem = talign;
-						comboBox4.SelectedItem = halign;
+						comboTitleAlign.SelectedItem = talign;
+						comboHeaderAlign.SelectedItem = halign;
 						chkkeynum.Checked = keynumbers;
 					}
 						
@@ -762,10 +762,10 @@ namespace WindowsApplication1
 						
 						if(count2 == 1)
 						{
-							// button11_Click must run before the positions are read so that c
+							// butCreate2_Click must run before the positions are read so that c
 							// exists; c.layout, c.rows and c.cols are then replaced with the saved
 							// grid.
-							button11_Click(sender, e);
+							butCreate2_Click(sender, e);
 							// The position count is taken from words.Length, which matches the
 							// saved count only if addclue2 added one entry per clue pair read
 							// above.
@@ -807,10 +807,10 @@ namespace WindowsApplication1
 							c.wordlist = directions;
 						}
 						tabCrossword.SelectedTab = tabCross;
-						textBox4.Text = title;
+						txtTitle2.Text = title;
 						rtxtheader.Text = header;
-						comboBox4.SelectedItem = halign;
-						comboBox1.SelectedItem = talign;
+						comboHeaderAlign.SelectedItem = halign;
+						comboTitleAlign2.SelectedItem = talign;
 					
 					}
 
@@ -822,8 +822,8 @@ namespace WindowsApplication1
 					numRows.Value = maxrows;
 					numGridSize.Value = gridsize;
 
-					pictureBox2.BackColor = backcolor;
-					pictureBox4.BackColor = bordercolor;
+					picBack.BackColor = backcolor;
+					picBorder.BackColor = bordercolor;
 
 					chkBorder.Checked = borderon;
 
@@ -836,7 +836,7 @@ namespace WindowsApplication1
 						picbackprev.Image = new Bitmap(backimage);
 					}
 		
-					comboBox2.SelectedItem = keyalign;
+					comboKeyAlign.SelectedItem = keyalign;
 
 					numTH.Value = spaceTH;
 					numHP.Value = spaceHT;

@@ -137,23 +137,23 @@ namespace WindowsApplication1
 			
 		}
 
-		private void button6_Click(object sender, System.EventArgs e)
+		private void butHeader2_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
 				// Both header buttons toggle the same panel, and their text arrows show the action
 				// the next click will take.
-				if(panel1.Visible == false)
+				if(panelHeader.Visible == false)
 				{
-					this.button6.Text = "Header<<";
-					this.button9.Text = "Header<<";
-					panel1.Visible = true;
+					this.butHeader2.Text = "Header<<";
+					this.butHeader.Text = "Header<<";
+					panelHeader.Visible = true;
 				}
 				else
 				{
-					this.button6.Text = "Header>>";
-					this.button9.Text = "Header>>";
-					panel1.Visible = false;
+					this.butHeader2.Text = "Header>>";
+					this.butHeader.Text = "Header>>";
+					panelHeader.Visible = false;
 				}
 			}
 			catch (Exception err)
@@ -162,21 +162,21 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void button9_Click(object sender, System.EventArgs e)
+		private void butHeader_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
-				if(panel1.Visible == false)
+				if(panelHeader.Visible == false)
 				{
-					this.button9.Text = "Header<<";
-					this.button6.Text = "Header<<";
-					panel1.Visible = true;
+					this.butHeader.Text = "Header<<";
+					this.butHeader2.Text = "Header<<";
+					panelHeader.Visible = true;
 				}
 				else
 				{
-					this.button9.Text = "Header>>";
-					this.button6.Text = "Header>>";
-					panel1.Visible = false;
+					this.butHeader.Text = "Header>>";
+					this.butHeader2.Text = "Header>>";
+					panelHeader.Visible = false;
 				}
 			}
 			catch (Exception err)
@@ -439,13 +439,13 @@ namespace WindowsApplication1
 			{
 
 				// This places radpuzzle so its right edge sits on the panel's midpoint, with
-				// radanswer just after it. radpuzzle lies inside panel2, so the panel's own Left
+				// radanswer just after it. radpuzzle lies inside panelPuzzle, so the panel's own Left
 				// is not added: a Width of 400 and a button width of 80 give Left = 200 - 80 =
 				// 120, so the right edge is at 200. When half the panel is not wider than the
 				// button, radpuzzle keeps its old position.
-				if (panel2.Width/2 > radpuzzle.Width)
+				if (panelPuzzle.Width/2 > radpuzzle.Width)
 				{
-					radpuzzle.Left = (panel2.Width/2) - radpuzzle.Width;
+					radpuzzle.Left = (panelPuzzle.Width/2) - radpuzzle.Width;
 				}
 				radanswer.Left = radpuzzle.Right +2;
 			}

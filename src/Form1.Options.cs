@@ -104,7 +104,7 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void button3_Click(object sender, System.EventArgs e)//title font
+		private void butTitleFont_Click(object sender, System.EventArgs e)//title font
 		{
 			try{
 				// The dialog starts from the current font and colour. Only OK commits a change, so
@@ -132,7 +132,7 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void button8_Click(object sender, System.EventArgs e)//header font
+		private void butHeaderFont_Click(object sender, System.EventArgs e)//header font
 		{
 			try{
 				fontDialog1.Font=headerfont;
@@ -166,10 +166,10 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void comboBox4_SelectedIndexChanged(object sender, System.EventArgs e)//head halign
+		private void comboHeaderAlign_SelectedIndexChanged(object sender, System.EventArgs e)//head halign
 		{
 			try{
-				halign=(string)comboBox4.SelectedItem;
+				halign=(string)comboHeaderAlign.SelectedItem;
 				if(wsORc=="Word Search")
 					if(w!=null)
 					{
@@ -189,10 +189,10 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void comboBox3_SelectedIndexChanged(object sender, System.EventArgs e)//title halign
+		private void comboTitleAlign_SelectedIndexChanged(object sender, System.EventArgs e)//title halign
 		{
 			try{
-				talign=(string)comboBox3.SelectedItem;
+				talign=(string)comboTitleAlign.SelectedItem;
 				if(wsORc=="Word Search")
 					if(w!=null)
 					{
@@ -284,8 +284,8 @@ namespace WindowsApplication1
 		{
 			try{
 				answerkey=chkboxanswers.Checked;
-				// While the answer key is shown, button2 is disabled.
-				button2.Enabled=!chkboxanswers.Checked;
+				// While the answer key is shown, butCreate is disabled.
+				butCreate.Enabled=!chkboxanswers.Checked;
 
 				if(wsORc=="Word Search")
 					if(w!=null)
@@ -317,7 +317,7 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void button1_Click(object sender, System.EventArgs e)//table font
+		private void butLetterFont_Click(object sender, System.EventArgs e)//table font
 		{
 			try
 			{
@@ -342,10 +342,10 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void textBox1_TextChanged(object sender, System.EventArgs e)//title
+		private void txtTitle_TextChanged(object sender, System.EventArgs e)//title
 		{
 			try{
-				title=textBox1.Text;
+				title=txtTitle.Text;
 				if(wsORc=="Word Search")
 					if(w!=null)
 					{
@@ -397,7 +397,7 @@ namespace WindowsApplication1
 							updDraw=true;
 							// updDraw is raised only for the length of this call. The preview is
 							// then redrawn here with the new size.
-							button2_Click(sender,e);
+							butCreate_Click(sender,e);
 							updDraw=false;
 							picBox1.Image=w.draw();
 						}
@@ -429,7 +429,7 @@ namespace WindowsApplication1
 						{
 							w.rows=maxrows;
 							updDraw=true;
-							button2_Click(sender,e);
+							butCreate_Click(sender,e);
 							updDraw=false;
 							picBox1.Image=w.draw();
 						}
@@ -449,12 +449,12 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void pictureBox2_Click(object sender, System.EventArgs e)//back color
+		private void picBack_Click(object sender, System.EventArgs e)//back color
 		{
 			try{
 				if(colorDialog1.ShowDialog() == DialogResult.OK)
 				{
-					pictureBox2.BackColor=colorDialog1.Color;
+					picBack.BackColor=colorDialog1.Color;
 					backcolor=colorDialog1.Color;
 					if(wsORc=="Word Search")
 						if(w!=null)
@@ -476,12 +476,12 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void pictureBox4_Click(object sender, System.EventArgs e)//border color
+		private void picBorder_Click(object sender, System.EventArgs e)//border color
 		{
 			try{
 				if(colorDialog1.ShowDialog() == DialogResult.OK)
 				{
-					pictureBox4.BackColor=colorDialog1.Color;
+					picBorder.BackColor=colorDialog1.Color;
 					bordercolor=colorDialog1.Color;
 					if(wsORc=="Word Search")
 						if(w!=null)
@@ -505,7 +505,7 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void button5_Click(object sender, System.EventArgs e)//key font
+		private void butKeyFont_Click(object sender, System.EventArgs e)//key font
 		{
 			try{
 				fontDialog1.Font=keyfont;
@@ -558,12 +558,12 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void comboBox2_SelectedIndexChanged(object sender, System.EventArgs e)//key align
+		private void comboKeyAlign_SelectedIndexChanged(object sender, System.EventArgs e)//key align
 		{
 			try{
 				// ToString on SelectedItem needs an item to be selected. A null item goes to the
 				// catch below.
-				keyalign=comboBox2.SelectedItem.ToString();
+				keyalign=comboKeyAlign.SelectedItem.ToString();
 				if(wsORc=="Word Search")
 					if(w!=null)
 					{
@@ -583,7 +583,7 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void button4_Click(object sender, System.EventArgs e)//open picture
+		private void butopenimage_Click(object sender, System.EventArgs e)//open picture
 		{
 			try{
 				if(openFileDialog1.ShowDialog()==DialogResult.OK)
@@ -671,11 +671,11 @@ namespace WindowsApplication1
 		private void butclosepanel_Click(object sender, System.EventArgs e)
 		{
 			try{
-				panel1.Visible=false;
+				panelHeader.Visible=false;
 				butMoreText.Text=">>";
 				// Both header buttons get their closed-state text back when the panel is hidden.
-				button6.Text="Header>>";
-				button9.Text="Header>>";
+				butHeader2.Text="Header>>";
+				butHeader.Text="Header>>";
 			}
 			catch(Exception a)
 			{
@@ -687,7 +687,7 @@ namespace WindowsApplication1
 		{
 			try{
 				// The button text works as a toggle. Setting Checked fires
-				// chkboxanswers_CheckedChanged, which also disables button2 and redraws.
+				// chkboxanswers_CheckedChanged, which also disables butCreate and redraws.
 				if(butUpdate.Text=="Show Answers")
 				{
 					butUpdate.Text="No Answers";
@@ -968,15 +968,15 @@ namespace WindowsApplication1
 			try{
 				// The same button opens and closes the panel, and its arrow text shows the next
 				// action.
-				if(panel1.Visible==false)
+				if(panelHeader.Visible==false)
 				{
 					butHeaderCross.Text="<<";
-					panel1.Visible=true;
+					panelHeader.Visible=true;
 				}
 				else
 				{
 					butHeaderCross.Text=">>";
-					panel1.Visible=false;
+					panelHeader.Visible=false;
 				}
 			}
 			catch(Exception a)
@@ -1023,13 +1023,13 @@ namespace WindowsApplication1
 				switch(chkBorder.CheckState)
 				{
 					case CheckState.Checked:
-						pictureBox4.Enabled=true;
-						label5.Enabled=true;
+						picBorder.Enabled=true;
+						lblBorder.Enabled=true;
 						borderon=true;
 						break;
 					case CheckState.Unchecked:
-						pictureBox4.Enabled=false;
-						label5.Enabled=false;
+						picBorder.Enabled=false;
+						lblBorder.Enabled=false;
 						borderon=false;
 						break;
 					default:
@@ -1054,7 +1054,7 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void button11_Click(object sender, System.EventArgs e)
+		private void butCreate2_Click(object sender, System.EventArgs e)
 		{
 			try{
 				for(int i=0;i<words.Length;i++)

@@ -98,27 +98,27 @@ namespace WindowsApplication1
 		private System.Windows.Forms.NumericUpDown numCols;
 		private System.Windows.Forms.GroupBox Background;
 		private System.Windows.Forms.Label label4;
-		private System.Windows.Forms.PictureBox pictureBox2;
+		private System.Windows.Forms.PictureBox picBack;
 		private System.Windows.Forms.GroupBox groupBox4;
 		private System.Windows.Forms.ComboBox combobackpic;
 		private System.Windows.Forms.PictureBox picbackprev;
-		private System.Windows.Forms.Button button4;
-		private System.Windows.Forms.PictureBox pictureBox4;
-		private System.Windows.Forms.Label label5;
+		private System.Windows.Forms.Button butopenimage;
+		private System.Windows.Forms.PictureBox picBorder;
+		private System.Windows.Forms.Label lblBorder;
 		private System.Windows.Forms.GroupBox groupBox5;
-		private System.Windows.Forms.ComboBox comboBox2;
+		private System.Windows.Forms.ComboBox comboKeyAlign;
 		private System.Windows.Forms.Label label8;
-		private System.Windows.Forms.Button button5;
+		private System.Windows.Forms.Button butKeyFont;
 		private System.Windows.Forms.CheckBox chkkeynum;
 		private System.Windows.Forms.ToolStrip toolStrip1;
-		private System.Windows.Forms.Panel panel1;
-		private System.Windows.Forms.Button button8;
+		private System.Windows.Forms.Panel panelHeader;
+		private System.Windows.Forms.Button butHeaderFont;
 		private System.Windows.Forms.Label label11;
-		private System.Windows.Forms.ComboBox comboBox4;
+		private System.Windows.Forms.ComboBox comboHeaderAlign;
 		private System.Windows.Forms.Label label10;
 		private System.Windows.Forms.RichTextBox rtxtheader;
 		private System.Windows.Forms.FontDialog fontDialog1;
-		private System.Windows.Forms.Panel panel2;
+		private System.Windows.Forms.Panel panelPuzzle;
 		private System.Windows.Forms.PictureBox picBox1;
 		private System.Windows.Forms.ColorDialog colorDialog1;
 		private System.Windows.Forms.OpenFileDialog openFileDialog1;
@@ -143,13 +143,13 @@ namespace WindowsApplication1
 		private System.Windows.Forms.Button butAddClueCross;
 		private System.Windows.Forms.TextBox txtclue;
 		private System.Windows.Forms.Button butUpdate2;
-		private System.Windows.Forms.Button button11;
+		private System.Windows.Forms.Button butCreate2;
 		private System.Windows.Forms.GroupBox groupBox7;
 		private System.Windows.Forms.Label label19;
-		private System.Windows.Forms.ComboBox comboBox1;
+		private System.Windows.Forms.ComboBox comboTitleAlign2;
 		private System.Windows.Forms.Label label20;
-		private System.Windows.Forms.TextBox textBox4;
-		private System.Windows.Forms.Button button7;
+		private System.Windows.Forms.TextBox txtTitle2;
+		private System.Windows.Forms.Button butTitleFont2;
 		private System.Windows.Forms.Splitter splitter1;
 		private System.Windows.Forms.Splitter splitter2;
 		private System.Windows.Forms.MenuStrip menuStrip1;
@@ -188,7 +188,7 @@ namespace WindowsApplication1
 		private System.Windows.Forms.ToolStripMenuItem mnuPrtPuzz;
 		private System.Windows.Forms.ToolStripMenuItem mnuprtAns;
 		private System.Windows.Forms.PrintDialog prtDialog;
-		private System.Windows.Forms.Button button6;
+		private System.Windows.Forms.Button butHeader2;
 		private System.Windows.Forms.Button butHeaderCross;
 		private System.Windows.Forms.GroupBox groupBox8;
 		private System.Windows.Forms.PictureBox picGridBorder;
@@ -227,24 +227,24 @@ namespace WindowsApplication1
 		private System.Windows.Forms.CheckBox chkAutoSize;
 		private System.Windows.Forms.TextBox txtword;
 		private System.Windows.Forms.Button butadd;
-		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button butLetterFont;
 		private System.Windows.Forms.CheckBox chkboxWords;
 		private System.Windows.Forms.CheckBox chkboxdiag;
 		private System.Windows.Forms.CheckBox chkboxreverse;
 		private System.Windows.Forms.CheckBox chkboxlowercase;
 		private System.Windows.Forms.CheckBox chkboxuppercase;
-		private System.Windows.Forms.Button button3;
-		private System.Windows.Forms.TextBox textBox1;
+		private System.Windows.Forms.Button butTitleFont;
+		private System.Windows.Forms.TextBox txtTitle;
 		private System.Windows.Forms.Label label2;
-		private System.Windows.Forms.ComboBox comboBox3;
+		private System.Windows.Forms.ComboBox comboTitleAlign;
 		private System.Windows.Forms.Label label9;
-		private System.Windows.Forms.Button button9;
+		private System.Windows.Forms.Button butHeader;
 		private System.Windows.Forms.Button butUpdate;
 		private System.Windows.Forms.Button butDown;
 		private System.Windows.Forms.Button butUp;
 		private System.Windows.Forms.GroupBox groupBox3;
 		private System.Windows.Forms.CheckBox chkboxanswers;
-		private System.Windows.Forms.Button button2;
+		private System.Windows.Forms.Button butCreate;
 		private System.Windows.Forms.GroupBox groupBox2;
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Button butMoreText;
@@ -279,19 +279,19 @@ namespace WindowsApplication1
 			try
 			{
 				rtxtheader.Font=headerfont;
-				comboBox3.SelectedIndex=0;
-				comboBox4.SelectedIndex=0;
-				comboBox2.SelectedIndex=0;
+				comboTitleAlign.SelectedIndex=0;
+				comboHeaderAlign.SelectedIndex=0;
+				comboKeyAlign.SelectedIndex=0;
 				combobackpic.SelectedIndex=0;
 				if (wsORc == "Crossword"){
-					pictureBox2.BackColor = Color.LightGray;
+					picBack.BackColor = Color.LightGray;
 					backcolor = Color.LightGray;
 				}
 				else{
-					pictureBox2.BackColor = Color.White;
+					picBack.BackColor = Color.White;
 					backcolor = Color.White;
 				}
-				pictureBox4.BackColor=Color.Black;
+				picBorder.BackColor=Color.Black;
 				bordercolor=Color.Black;
 				
 				numCols.Value=25;
@@ -724,7 +724,7 @@ namespace WindowsApplication1
 				c=null;
 				zoomlevel=10;
 				lblzoom.Text="100%";
-				button2.Enabled=true;
+				butCreate.Enabled=true;
 			}
 			catch(Exception err)
 			{
@@ -754,7 +754,7 @@ namespace WindowsApplication1
 				zoomlevel=10;
 				lblzoom.Text="100%";
 				
-				button2.Enabled=true;
+				butCreate.Enabled=true;
 			}
 			catch(Exception err)
 			{
@@ -802,7 +802,7 @@ namespace WindowsApplication1
 				zoomlevel=10;
 				lblzoom.Text="100%";
 
-				button2.Enabled=true;
+				butCreate.Enabled=true;
 			}
 			catch(Exception err)
 			{
@@ -854,7 +854,7 @@ namespace WindowsApplication1
 				radanswer.Enabled = false;
 
 				
-				button2.Enabled=true;
+				butCreate.Enabled=true;
 			}
 			catch(Exception err)
 			{
@@ -933,7 +933,7 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void button2_Click(object sender, System.EventArgs e)
+		private void butCreate_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -1040,10 +1040,10 @@ namespace WindowsApplication1
 					if (w!=null)
 					{
 						w.gridsize=gridsize;
-						// The flag tells button2_Click not to resize or replace the image. The
+						// The flag tells butCreate_Click not to resize or replace the image. The
 						// image is drawn again after the rebuild instead.
 						updDraw=true;
-						button2_Click(sender,e);
+						butCreate_Click(sender,e);
 						updDraw=false;
 						picBox1.Image=w.draw();
 					}
@@ -1053,7 +1053,7 @@ namespace WindowsApplication1
 					{
 						c.gridsize=gridsize;
 						updDraw=true;
-						button11_Click(sender,e);
+						butCreate2_Click(sender,e);
 						updDraw=false;
 						picBox1.Image=c.draw();
 					}
@@ -1080,15 +1080,15 @@ namespace WindowsApplication1
 		{
 			try
 			{
-				if (panel1.Visible==false)
+				if (panelHeader.Visible==false)
 				{
 					butMoreText.Text="<<";
-					panel1.Visible=true;
+					panelHeader.Visible=true;
 				}
 				else
 				{
 					butMoreText.Text=">>";
-					panel1.Visible=false;
+					panelHeader.Visible=false;
 				}
 			}
 			catch(Exception err)

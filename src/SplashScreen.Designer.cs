@@ -34,7 +34,7 @@ namespace WindowsApplication1
             this.radOpen = new System.Windows.Forms.RadioButton();
             this.radWord = new System.Windows.Forms.RadioButton();
             this.radCross = new System.Windows.Forms.RadioButton();
-            this.button1 = new System.Windows.Forms.Button();
+            this.butExit = new System.Windows.Forms.Button();
             this.lbllicense = new System.Windows.Forms.Label();
             this.butSplashOK = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -83,15 +83,15 @@ namespace WindowsApplication1
             this.radCross.Text = "Start A New Crossword Puzzle";
             this.radCross.UseVisualStyleBackColor = true;
             // 
-            // button1
+            // butExit
             // 
-            this.button1.Location = new System.Drawing.Point(684, 164);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(80, 32);
-            this.button1.TabIndex = 9;
-            this.button1.Text = "Exit";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.butExit.Location = new System.Drawing.Point(684, 164);
+            this.butExit.Name = "butExit";
+            this.butExit.Size = new System.Drawing.Size(80, 32);
+            this.butExit.TabIndex = 9;
+            this.butExit.Text = "Exit";
+            this.butExit.UseVisualStyleBackColor = true;
+            this.butExit.Click += new System.EventHandler(this.butExit_Click);
             // 
             // lbllicense
             // 
@@ -121,7 +121,7 @@ namespace WindowsApplication1
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.ClientSize = new System.Drawing.Size(813, 224);
             this.Controls.Add(this.lbllicense);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.butExit);
             this.Controls.Add(this.butSplashOK);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.radOpen);

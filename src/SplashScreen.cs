@@ -12,7 +12,7 @@ namespace WindowsApplication1
 		private System.Windows.Forms.RadioButton radWord;
 		private System.Windows.Forms.RadioButton radCross;
 		private System.Windows.Forms.Button butSplashOK;
-		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button butExit;
 		private System.Windows.Forms.Label lbllicense;
 
 		public SplashScreen()
@@ -76,7 +76,7 @@ namespace WindowsApplication1
 		
 		}
 
-		private void button1_Click(object sender, System.EventArgs e)
+		private void butExit_Click(object sender, System.EventArgs e)
 		{
 			Close();
 			// Exit ends the whole program, not just this screen.

@@ -231,7 +231,7 @@ namespace CrosswordPublisher.Tests
 				Ui.Click(form, "butUpdate2");
 				Assert.True(form.c.answerkey);
 				Assert.Equal("No Answers", Ui.Get<Button>(form, "butUpdate2").Text);
-				Assert.False(Ui.Get<Button>(form, "button11").Enabled);
+				Assert.False(Ui.Get<Button>(form, "butCreate2").Enabled);
 
 				// A new clue drops the puzzle; the button then builds one with it.
 				Ui.AddClues(form, "EAGLE", "Bird");
@@ -255,13 +255,13 @@ namespace CrosswordPublisher.Tests
 					Assert.NotEqual(before, Ui.Pixels(Ui.Picture(form)));
 				};
 
-				redraws(() => Ui.SetText(form, "textBox4", "Snakes and more"));
+				redraws(() => Ui.SetText(form, "txtTitle2", "Snakes and more"));
 				Assert.Equal("Snakes and more", form.c.title);
-				redraws(() => Ui.Get<ComboBox>(form, "comboBox1").SelectedItem = "Left");
+				redraws(() => Ui.Get<ComboBox>(form, "comboTitleAlign2").SelectedItem = "Left");
 				Assert.Equal("Left", form.c.talign);
 				redraws(() => Ui.Get<CheckBox>(form, "chkBorder").Checked = false);
 				Assert.False(form.c.borderon);
-				redraws(() => Ui.Get<ComboBox>(form, "comboBox2").SelectedItem = "Right");
+				redraws(() => Ui.Get<ComboBox>(form, "comboKeyAlign").SelectedItem = "Right");
 				Assert.Equal("Right", form.c.keyalign);
 				redraws(() => Ui.Get<NumericUpDown>(form, "numTH").Value = 80);
 				Assert.Equal(80, form.c.titleheadspacing);
@@ -282,7 +282,7 @@ namespace CrosswordPublisher.Tests
 				Form1 form = Ui.Start();
 				Ui.Get<NumericUpDown>(form, "numpuzzbord").Value = 6;
 				Ui.AddClues(form, Ui.Clues);
-				Ui.Click(form, "button11");
+				Ui.Click(form, "butCreate2");
 				Assert.Equal(6, form.c.puzzbord);
 
 				Ui.Click(form, "butUpdate2");

@@ -29,10 +29,10 @@ namespace CrosswordPublisher.Tests
 			Ui.Run(() =>
 			{
 				Form1 form = Ui.Start();
-				Ui.SetText(form, "textBox4", "Snakes");
+				Ui.SetText(form, "txtTitle2", "Snakes");
 				Ui.Get<NumericUpDown>(form, "numpuzzbord").Value = 3;
 				Ui.AddClues(form, Ui.Clues);
-				Ui.Click(form, "button11");
+				Ui.Click(form, "butCreate2");
 				string[,] layout = form.c.layout;
 				byte[] picture = Ui.Pixels(Ui.Picture(form));
 				string file = Ui.TempFile(".wsp");
@@ -47,7 +47,7 @@ namespace CrosswordPublisher.Tests
 				ListView list = Ui.Get<ListView>(opened, "listView1");
 				Assert.Equal(Ui.Clues, list.Items.Cast<ListViewItem>().SelectMany(i => new[] { i.Text, i.SubItems[1].Text }));
 				Assert.Equal(layout, opened.c.layout);
-				Assert.Equal("Snakes", Ui.Get<TextBox>(opened, "textBox4").Text);
+				Assert.Equal("Snakes", Ui.Get<TextBox>(opened, "txtTitle2").Text);
 				Assert.Equal(3, Ui.Get<NumericUpDown>(opened, "numpuzzbord").Value);
 				Assert.Equal(picture, Ui.Pixels(Ui.Picture(opened)));
 			});

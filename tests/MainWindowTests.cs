@@ -29,7 +29,7 @@ namespace CrosswordPublisher.Tests
 				Assert.Contains("DialogForm:Open Word Searh or CrossWord Puzzle", Ui.Seen);
 
 				// Exit quits the program; the main window asks first.
-				Ui.Answer("SplashScreen", f => Ui.Click(f, "button1"));
+				Ui.Answer("SplashScreen", f => Ui.Click(f, "butExit"));
 				Ui.Answer("Do you want to quit?", DialogResult.Yes);
 				Ui.Answer("Start New Puzzle?", DialogResult.OK);
 				Ui.Click(form, "mnuNew");
@@ -148,7 +148,7 @@ namespace CrosswordPublisher.Tests
 				Assert.Equal("100%", zoom.Text);
 
 				Ui.AddClues(form, Ui.Clues);
-				Ui.Click(form, "button11");
+				Ui.Click(form, "butCreate2");
 				PictureBox box = Ui.Get<PictureBox>(form, "picBox1");
 				int width = box.Image.Width;
 				Ui.Click(form, "tsZoomin");
@@ -225,7 +225,7 @@ namespace CrosswordPublisher.Tests
 				}
 				// A crossword has no text export.
 				Ui.AddClues(form, Ui.Clues);
-				Ui.Click(form, "button11");
+				Ui.Click(form, "butCreate2");
 				Ui.Answer("Wrong puzzle type or puzzle not created.", DialogResult.OK);
 				Ui.Click(form, "textToolStripMenuItem");
 				Assert.Equal("MessageBoxForm:Wrong puzzle type or puzzle not created.", Ui.Seen.Last());

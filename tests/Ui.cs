@@ -159,7 +159,7 @@ namespace CrosswordPublisher.Tests
 		{
 			Form1 form = Start();
 			AddClues(form, Clues);
-			Click(form, "button11");
+			Click(form, "butCreate2");
 			return form;
 		}
 
@@ -174,7 +174,7 @@ namespace CrosswordPublisher.Tests
 				SetText(form, "txtword", word);
 				Click(form, "butadd");
 			}
-			Click(form, "button2");
+			Click(form, "butCreate");
 			return form;
 		}
 

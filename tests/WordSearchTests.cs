@@ -76,7 +76,7 @@ namespace CrosswordPublisher.Tests
 				Assert.Equal(5, list.Items.Count);
 				Assert.DoesNotContain("COBRA", list.Items.Cast<string>());
 
-				Ui.Click(form, "button2");
+				Ui.Click(form, "butCreate");
 				byte[] puzzle = Ui.Pixels(Ui.Picture(form));
 				Ui.Click(form, "butUpdate");
 				Assert.True(form.w.answerkey);
@@ -87,7 +87,7 @@ namespace CrosswordPublisher.Tests
 				Assert.False(Ui.Get<CheckBox>(form, "chkboxuppercase").Checked);
 				Ui.Get<CheckBox>(form, "chkkeynum").Checked = true;
 				Assert.True(form.w.keynumbers);
-				Ui.SetText(form, "textBox1", "Animals");
+				Ui.SetText(form, "txtTitle", "Animals");
 				Assert.Equal("Animals", form.w.title);
 
 				// A new word drops the puzzle; Show Answers then builds one with it.
