@@ -591,7 +591,7 @@ namespace WindowsApplication1
             this.butHeader2.Text = "Header>>";
             this.butHeader2.UseVisualStyleBackColor = true;
             this.butHeader2.TabIndex = 6;
-            this.butHeader2.Click += new System.EventHandler(this.butHeader2_Click);
+            this.butHeader2.Click += new System.EventHandler(this.butHeader_Click);
             // 
             // groupBox6
             // 

@@ -137,7 +137,7 @@ namespace WindowsApplication1
 			
 		}
 
-		private void butHeader2_Click(object sender, System.EventArgs e)
+		private void butHeader_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -153,29 +153,6 @@ namespace WindowsApplication1
 				{
 					this.butHeader2.Text = "Header>>";
 					this.butHeader.Text = "Header>>";
-					panelHeader.Visible = false;
-				}
-			}
-			catch (Exception err)
-			{
-				MessageBox.Show("There was an internal error.\n"+err.Message,"Internal Error");
-			}
-		}
-
-		private void butHeader_Click(object sender, System.EventArgs e)
-		{
-			try
-			{
-				if(panelHeader.Visible == false)
-				{
-					this.butHeader.Text = "Header<<";
-					this.butHeader2.Text = "Header<<";
-					panelHeader.Visible = true;
-				}
-				else
-				{
-					this.butHeader.Text = "Header>>";
-					this.butHeader2.Text = "Header>>";
 					panelHeader.Visible = false;
 				}
 			}
